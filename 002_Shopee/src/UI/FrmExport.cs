@@ -1,0 +1,236 @@
+using DevExpress.XtraEditors;
+using Shopee.Command;
+using Shopee.Data.BLL;
+using Shopee.Data.IBLL;
+using Shopee.Data.Model;
+using shensigzs.Utilities;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+
+namespace Shopee.UI
+{
+    public partial class FrmExport : XtraForm
+    {
+        IGood_BLL goodBll;
+        List<ShowGood> showGoods;
+
+        /// <summary>
+        /// Takes the goods to export; only their Id is read here, and each good is reloaded in full
+        /// during the export.
+        /// </summary>
+        public FrmExport(List<ShowGood> showGoods)
+        {
+            InitializeComponent();
+            // The export runs on a worker task that touches btnStart, pb and txtFile directly;
+            // this turns off the cross-thread check that would otherwise throw on those calls.
+            Control.CheckForIllegalCrossThreadCalls = false;
+            this.showGoods = showGoods;
+        }
+
+        private void FrmExport_Load(object sender, EventArgs e)
+        {
+            goodBll = new Good_BLL();
+            this.Text = string.Format("導出商品 【共將導出{0}個商品】", showGoods.Count);
+
+        }
+
+        SaveFileDialog saveFileDialog = new SaveFileDialog
+                        {
+                            Filter = "文件 (*.csv)|*.csv",
+                        };
+
+        private void btnSelect_Click(object sender, EventArgs e)
+        {
+            DialogResult dr = saveFileDialog.ShowDialog();
+            if (dr == DialogResult.OK)
+            {
+                txtFile.Text = saveFileDialog.FileName;
+            }
+        }
+
+        private void btnStart_Click(object sender, EventArgs e)
+        {
+            // Without a backslash there is no folder to put pictures in, so nothing happens; the
+            // Substring in Export relies on this check.
+            if (txtFile.Text.LastIndexOf("\\") < 0)
+            {
+                return;
+            }
+
+            Task.Factory.StartNew(() =>
+            {
+                // Disabled for the run so a second click cannot start another export writing the
+                // same file.
+                btnStart.Enabled = false;
+                // One step per good, so the bar is full when the loop ends.
+                pb.Properties.Maximum = showGoods.Count;
+                Export();
+                MemoryHelper.Gc();
+                btnStart.Enabled = true;
+                FormHelper.GeneralMbox("導出完成！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            });
+        }
+
+        private void Export()
+        {
+            // Folder of the CSV file, e.g. C:\out\a.csv gives C:\out, and pictures go to
+            // C:\out\pic.
+            var path = txtFile.Text.Substring(0, txtFile.Text.LastIndexOf("\\"));
+            if (!Directory.Exists(path + "\\pic"))
+            {
+                Directory.CreateDirectory(path + "\\pic");
+            }
+            
+            // Encoding.Default is the system ANSI code page; false overwrites an existing file.
+            StreamWriter srDes = new StreamWriter(
+    txtFile.Text, false, System.Text.Encoding.Default, 1
+    );
+            Guid guid2;
+            //表头
+            srDes.WriteLine("标题,价格,数量,天数,品牌,描述,保存状态,图片1,图片2,图片3,图片4,图片5,图片6,图片7,图片8,图片9,分类名称,分类代码,分类父代码");
+            Good good = null;
+            for (int i = 0; i < showGoods.Count; i++)
+            {
+                pb.Position += 1;
+                good = goodBll.GetById(showGoods[i].Id);
+                StringBuilder sb1 = new StringBuilder();
+                // Commas are removed so the title stays in one column.
+                sb1.Append(good.Title.Replace(",", "") + ",");
+                sb1.Append(good.Price + ",");
+                sb1.Append(good.Quantity+",");
+                sb1.Append(good.Day+",");
+                sb1.Append(good.Brand + ",");
+                sb1.Append(good.Desc + ",");
+                // First throws if no status has the good's State as its Id, and the remaining rows
+                // are not written.
+                sb1.Append(PublicHandle.GetStatus().First(a => a.Id == Convert.ToInt32(good.State)).Name + ",");
+
+                // An empty or missing picture still writes its comma, so every row keeps nine
+                // picture columns in header order.
+                if (good.Pic1 != null && good.Pic1.Length > 0)
+                {
+                    guid2 = Guid.NewGuid();
+                    // A new GUID per picture keeps file names unique across goods; the CSV stores
+                    // the path relative to the CSV folder, e.g. \pic\<guid>.jpeg.
+                    var picname1 = string.Format("\\pic\\{0}.jpeg", guid2);
+                    FileHelper.WriteFile(good.Pic1, path + picname1, FileMode.OpenOrCreate);
+                    sb1.Append(picname1 + ",");
+                }
+                else
+                {
+                    sb1.Append(",");
+                }
+
+                if (good.Pic2 != null && good.Pic2.Length > 0)
+                {
+                    guid2 = Guid.NewGuid();
+                    var picname1 = string.Format("\\pic\\{0}.jpeg", guid2);
+                    FileHelper.WriteFile(good.Pic2, path + picname1, FileMode.OpenOrCreate);
+                    sb1.Append(picname1 + ",");
+                }
+                else
+                {
+                    sb1.Append(",");
+                }
+
+                if (good.Pic3 != null && good.Pic3.Length > 0)
+                {
+                    guid2 = Guid.NewGuid();
+                    var picname1 = string.Format("\\pic\\{0}.jpeg", guid2);
+                    FileHelper.WriteFile(good.Pic3, path + picname1, FileMode.OpenOrCreate);
+                    sb1.Append(picname1 + ",");
+                }
+                else
+                {
+                    sb1.Append(",");
+                }
+
+                if (good.Pic4 != null && good.Pic4.Length > 0)
+                {
+                    guid2 = Guid.NewGuid();
+                    var picname1 = string.Format("\\pic\\{0}.jpeg", guid2);
+                    FileHelper.WriteFile(good.Pic4, path + picname1, FileMode.OpenOrCreate);
+                    sb1.Append(picname1 + ",");
+                }
+                else
+                {
+                    sb1.Append(",");
+                }
+
+                if (good.Pic5 != null && good.Pic5.Length > 0)
+                {
+                    guid2 = Guid.NewGuid();
+                    var picname1 = string.Format("\\pic\\{0}.jpeg", guid2);
+                    FileHelper.WriteFile(good.Pic5, path + picname1, FileMode.OpenOrCreate);
+                    sb1.Append(picname1 + ",");
+                }
+                else
+                {
+                    sb1.Append(",");
+                }
+
+                if (good.Pic6 != null && good.Pic6.Length > 0)
+                {
+                    guid2 = Guid.NewGuid();
+                    var picname1 = string.Format("\\pic\\{0}.jpeg", guid2);
+                    FileHelper.WriteFile(good.Pic6, path + picname1, FileMode.OpenOrCreate);
+                    sb1.Append(picname1 + ",");
+                }
+                else
+                {
+                    sb1.Append(",");
+                }
+
+                if (good.Pic7 != null && good.Pic7.Length > 0)
+                {
+                    guid2 = Guid.NewGuid();
+                    var picname1 = string.Format("\\pic\\{0}.jpeg", guid2);
+                    FileHelper.WriteFile(good.Pic7, path + picname1, FileMode.OpenOrCreate);
+                    sb1.Append(picname1 + ",");
+                }
+                else
+                {
+                    sb1.Append(",");
+                }
+
+                if (good.Pic8 != null && good.Pic8.Length > 0)
+                {
+                    guid2 = Guid.NewGuid();
+                    var picname1 = string.Format("\\pic\\{0}.jpeg", guid2);
+                    FileHelper.WriteFile(good.Pic8, path + picname1, FileMode.OpenOrCreate);
+                    sb1.Append(picname1 + ",");
+                }
+                else
+                {
+                    sb1.Append(",");
+                }
+
+                if (good.Pic9 != null && good.Pic9.Length > 0)
+                {
+                    guid2 = Guid.NewGuid();
+                    var picname1 = string.Format("\\pic\\{0}.jpeg", guid2);
+                    FileHelper.WriteFile(good.Pic9, path + picname1, FileMode.OpenOrCreate);
+                    sb1.Append(picname1 + ",");
+                }
+                else
+                {
+                    sb1.Append(",");
+                }
+
+                // Each row ends with a trailing comma after the parent code.
+                sb1.Append(PublicHandle.GetFullPath(good.CategoryId) + ",");
+                sb1.Append(good.CategoryId + ",");
+                sb1.Append(good.PcId + ",");
+
+                srDes.WriteLine(sb1.ToString());
+            }
+            srDes.Flush();
+            srDes.Close();
+        }
+    }
+}
