@@ -175,4 +175,12 @@ namespace Shopee.Command
         /// </summary>
         public static readonly Logger Logger = LogManager.GetCurrentClassLogger();
     }
+
+    /// <summary>
+    /// ShellExecute's window show states.
+    /// </summary>
+    public enum ShowCommands
+    {
+        SW_HIDE = 0
+    }
 }

@@ -84,7 +84,7 @@ namespace Shopee.Internet
             string picDataHead = Resources.picDataHead.Replace("{r13}", r13);
             string picDataFood = Resources.picDataFood.Replace("{r13}", r13);
             byte[] bytes = StreamHelper.DataToByte(picDataHead, picDataFood, pic);
-            var url = "https://seller.shopee.tw/api/v1/images/?aspect=1&SPC_CDS=YOUR_SPC_CDS_TOKEN";
+            var url = Host + "/api/v1/images/?aspect=1&SPC_CDS=YOUR_SPC_CDS_TOKEN";
             Item = new HttpItem
             {
                 URL = url,//URL     必需项    
@@ -134,7 +134,7 @@ namespace Shopee.Internet
             WriteLog("Data:" + Data);
             Item = new HttpItem()
             {
-                URL = "https://seller.shopee.tw/api/v1/products/?SPC_CDS=YOUR_SPC_CDS_TOKEN",//URL     必需项    
+                URL = Host + "/api/v1/products/?SPC_CDS=YOUR_SPC_CDS_TOKEN",//URL     必需项    
                 Method = "post",
                 Postdata = Data, //Post数据
                 Referer = "https://seller.shopee.tw/portal/product/new",

@@ -6,7 +6,7 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraSplashScreen;
 using shensigzs.Utilities;
-using Shopee.Command.DelegateHelper;
+using static Shopee.Command.DelegateHelper;
 using Shopee.Data.BLL;
 using Shopee.Data.IBLL;
 using Shopee.Data.Model;

@@ -20,7 +20,7 @@ namespace Shopee.UI
         /// <summary>
         /// A null group opens the form for creating; otherwise the form renames that group.
         /// </summary>
-        public FrmGroup(GoodGroup goodGroup)
+        public FrmGroup(GoodGroup goodGroup = null)
         {
             InitializeComponent();
             this.goodGroup = goodGroup;

@@ -10,7 +10,7 @@ using Shopee.Data.Model;
 using System.Resources;
 using System.Reflection;
 using Shopee.Command;
-using Shopee.Command.DelegateHelper;
+using static Shopee.Command.DelegateHelper;
 using TelreVio;
 using NLog;
 using shensigzs.Utilities;
@@ -627,7 +627,7 @@ Insert Into MAIN.[Temp_561469464] ([Id],[Title],[Desc],[PcId],[CategoryId],[Pric
                 gvUpload.SetRowCellValue(rowIndex, "Day", showGood.Day);
                 gvUpload.SetRowCellValue(rowIndex, "State", showGood.State);
                 gvUpload.SetRowCellValue(rowIndex, "Brand", showGood.Brand);
-                gvUpload.SetRowCellValue(rowIndex, "CategoryName", showGood.CategoryName);
+                gvUpload.SetRowCellValue(rowIndex, "CategoryId", showGood.CategoryId);
                 gvUpload.SetRowCellValue(rowIndex, "AccountName", showGood.AccountName);
             }));
         }
