@@ -15,7 +15,7 @@ namespace Shopee.Tests
                 frm.Show();
                 Assert.Equal("總0個商品", Ui.Find<Label>(frm, "lblTotalCount").Text);
                 Assert.Equal("全部商品", Ui.Find<TreeView>(frm, "tvLocation").Nodes[0].Text);
-                frm.Close();
+                frm.Dispose();
             });
         }
     }

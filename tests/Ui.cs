@@ -17,9 +17,12 @@ namespace Shopee.Tests
     public static class Ui
     {
         private static Control invoker;
-        private static readonly Queue<Func<Form, bool>> handlers = new Queue<Func<Form, bool>>();
+        private static readonly Queue<Tuple<Func<Form, bool>, Action<Form>>> handlers = new Queue<Tuple<Func<Form, bool>, Action<Form>>>();
+        private static readonly HashSet<Form> handling = new HashSet<Form>();
+        private static readonly HashSet<Form> closing = new HashSet<Form>();
         private static readonly List<string> unexpected = new List<string>();
         private static Form waiting;
+        private static readonly List<Exception> failures = new List<Exception>();
         private static DateTime waitingSince;
 
         /// <summary>The texts of the message boxes answered so far.</summary>
@@ -50,11 +53,13 @@ namespace Shopee.Tests
             Exception error = null;
             var done = invoker.BeginInvoke((MethodInvoker)(() =>
             {
-                handlers.Clear(); unexpected.Clear(); Messages.Clear();
+                handlers.Clear(); unexpected.Clear(); Messages.Clear(); failures.Clear(); handling.Clear();
                 try { body(); }
                 catch (Exception e) { error = e; }
             }));
-            Assert.True(done.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(60)), "the test body did not end");
+            Assert.True(done.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(40)), "the test body did not end; open: "
+                + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + (f.Modal ? "(modal)" : ""))) + "; " + handlers.Count + " handlers left; " + string.Join("|", unexpected));
+            error = error ?? failures.FirstOrDefault();
             if (error != null) ExceptionDispatchInfo.Capture(error is TargetInvocationException ? error.InnerException : error).Throw();
             Assert.Empty(unexpected);
         }
@@ -74,19 +79,28 @@ namespace Shopee.Tests
         /// <summary>The next dialog is a T; act on it.</summary>
         public static void Dialog<T>(Action<T> act) where T : Form
         {
-            handlers.Enqueue(f => { if (!(f is T)) return false; act((T)f); return true; });
+            Enqueue(f => f is T, f => act((T)f));
         }
 
         /// <summary>The next dialog is a message box; note its text and answer it.</summary>
         public static void Answer(DialogResult answer = DialogResult.OK)
         {
-            handlers.Enqueue(f =>
+            var text = typeof(Form).Assembly.GetType("System.Windows.Forms.MessageBox+MessageBoxForm").GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            Enqueue(f => f.GetType() == text.DeclaringType, f =>
             {
-                var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                if (text == null) return false;
                 Messages.Add((string)text.GetValue(f));
                 f.DialogResult = answer;
-                return true;
+            });
+        }
+
+        /// <summary>The next dialog is the open or save dialog of dialog; choose path in it.</summary>
+        public static void ChooseFile(FileDialog dialog, string path)
+        {
+            const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            Enqueue(f => f == typeof(FileDialog).GetField("form", flags).GetValue(dialog), f =>
+            {
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog)).Text = path;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(dialog)).PerformClick();
             });
         }
 
@@ -96,13 +110,40 @@ namespace Shopee.Tests
             Assert.True(handlers.Count == 0, handlers.Count + " dialogs did not come");
         }
 
+        private static void Enqueue(Func<Form, bool> match, Action<Form> act)
+        {
+            handlers.Enqueue(Tuple.Create(match, act));
+        }
+
+        /// <summary>
+        /// Matches the topmost dialog with the next handler; the handler runs from the message
+        /// loop, not inside the timer, so that the dialogs it opens are answered too.
+        /// </summary>
         private static void Tick(object sender, EventArgs e)
         {
-            var top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !f.IsDisposed && f.DialogResult == DialogResult.None);
-            if (top == null) return;
-            if (handlers.Count > 0 && handlers.Peek()(top))
+            var top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !f.IsDisposed && !closing.Contains(f));
+            if (top == null || handling.Contains(top)) return;
+            if (handlers.Count > 0 && handlers.Peek().Item1(top))
             {
-                handlers.Dequeue();
+                var act = handlers.Dequeue().Item2;
+                handling.Add(top);
+                invoker.BeginInvoke((MethodInvoker)(() =>
+                {
+                    try
+                    {
+                        top.DialogResult = DialogResult.None;
+                        act(top);
+                        if (top.DialogResult != DialogResult.None && top.Visible)
+                        {
+                            closing.Add(top);
+                            EventHandler hidden = null;
+                            hidden = (s, a) => { closing.Remove(top); top.VisibleChanged -= hidden; };
+                            top.VisibleChanged += hidden;
+                        }
+                    }
+                    catch (Exception ex) { failures.Add(ex); }
+                    finally { handling.Remove(top); }
+                }));
                 return;
             }
             if (top != waiting) { waiting = top; waitingSince = DateTime.Now; return; }

@@ -55,9 +55,9 @@ namespace Shopee.UI
 
         private void btnStart_Click(object sender, EventArgs e)
         {
-            // Without a backslash there is no folder to put pictures in, so nothing happens; the
+            // Without a separator there is no folder to put pictures in, so nothing happens; the
             // Substring in Export relies on this check.
-            if (txtFile.Text.LastIndexOf("\\") < 0)
+            if (txtFile.Text.LastIndexOf(Path.DirectorySeparatorChar) < 0)
             {
                 return;
             }
@@ -80,7 +80,7 @@ namespace Shopee.UI
         {
             // Folder of the CSV file, e.g. C:\out\a.csv gives C:\out, and pictures go to
             // C:\out\pic.
-            var path = txtFile.Text.Substring(0, txtFile.Text.LastIndexOf("\\"));
+            var path = txtFile.Text.Substring(0, txtFile.Text.LastIndexOf(Path.DirectorySeparatorChar));
             if (!Directory.Exists(path + "\\pic"))
             {
                 Directory.CreateDirectory(path + "\\pic");

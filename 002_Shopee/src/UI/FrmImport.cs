@@ -164,10 +164,10 @@ namespace Shopee.UI
                     listItem = this.lvFiles.Items[i];
                     listItem.SubItems[1].Text = "正在導入";
                     string fileName = this.lvFiles.Items[i].Text;
-                    // Keeps the folder without a trailing backslash, and image names are appended
+                    // Keeps the folder without a trailing separator, and image names are appended
                     // to it directly. So image fields must start with a backslash: "C:\data\a.csv"
                     // gives "C:\data", and "\img\1.jpg" becomes "C:\data\img\1.jpg".
-                    path = fileName.Substring(0, fileName.LastIndexOf(@"\"));
+                    path = fileName.Substring(0, fileName.LastIndexOf(Path.DirectorySeparatorChar));
                     importString = new StringBuilder();
                     importString.Append(ReadImprotFile(fileName));
 
