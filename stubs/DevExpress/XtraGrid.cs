@@ -101,17 +101,15 @@ namespace DevExpress.XtraGrid.Views.Base
     /// <summary>The text a cell shows for its value.</summary>
     public class CustomColumnDisplayTextEventArgs : EventArgs
     {
-        public CustomColumnDisplayTextEventArgs(GridColumn column, object value, int rowHandle)
+        public CustomColumnDisplayTextEventArgs(GridColumn column, object value)
         {
             Column = column;
             Value = value;
-            ListSourceRowIndex = rowHandle;
             DisplayText = value == null ? "" : value.ToString();
         }
 
         public GridColumn Column { get; private set; }
         public object Value { get; private set; }
-        public int ListSourceRowIndex { get; private set; }
         public string DisplayText { get; set; }
     }
 
@@ -177,6 +175,9 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         private GridControl gridControl;
         private IList rows = new object[0];
+
+        /// <summary>True while the view writes cells itself, so that edits are told from fills.</summary>
+        private bool filling;
 
         public GridView()
         {
@@ -286,8 +287,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             for (var i = 0; i < rows.Count; i++) FillRow(i);
         }
 
-        private bool filling;
-
         private void FillRow(int rowHandle)
         {
             var grid = gridControl.Grid;
@@ -298,7 +297,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             foreach (var column in VisibleColumns)
             {
                 var property = properties[column.FieldName];
-                var e = new CustomColumnDisplayTextEventArgs(column, property == null ? null : property.GetValue(row), rowHandle);
+                var e = new CustomColumnDisplayTextEventArgs(column, property == null ? null : property.GetValue(row));
                 if (CustomColumnDisplayText != null) CustomColumnDisplayText(this, e);
                 grid.Rows[rowHandle].Cells[column.FieldName].Value = e.DisplayText;
             }

@@ -121,7 +121,7 @@ namespace ShopeeServer
             var start = text.IndexOf("--" + boundary + "\r\n", StringComparison.Ordinal);
             var headEnd = start < 0 ? -1 : text.IndexOf("\r\n\r\n", start, StringComparison.Ordinal);
             var end = text.IndexOf("\r\n--" + boundary + "--", StringComparison.Ordinal);
-            if (start < 0 || headEnd < 0 || end < headEnd + 4 || end == headEnd + 4)
+            if (start < 0 || headEnd < 0 || end <= headEnd + 4)
             {
                 answer = "{\"error\": \"no picture\"}";
                 return 400;

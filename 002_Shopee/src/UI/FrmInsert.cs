@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -112,9 +113,8 @@ namespace Shopee.UI
         /// </summary>
         protected void SelectCategory(string pcId, string categoryId)
         {
-            var parents = (cboCategory1.DataSource as System.Collections.Generic.List<Category>) ?? new System.Collections.Generic.List<Category>();
-            cboCategory1.SelectedIndex = parents.FindIndex(c => c.id.ToString() == pcId);
-            var children = cboCategory2.DataSource as System.Collections.Generic.List<Category>;
+            cboCategory1.SelectedIndex = ((List<Category>)cboCategory1.DataSource).FindIndex(c => c.id.ToString() == pcId);
+            var children = cboCategory2.DataSource as List<Category>;
             if (children != null)
                 cboCategory2.SelectedIndex = children.FindIndex(c => c.id.ToString() == categoryId);
         }
