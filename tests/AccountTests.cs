@@ -26,7 +26,6 @@ namespace Shopee.Tests
         [Fact]
         public void AccountGroupsAndAccountsAreManaged()
         {
-            Seed.Accounts("舊組", 1, "old:pw");
             Ui.Run(() =>
             {
                 var frm = Seed.Main();
@@ -34,6 +33,14 @@ namespace Shopee.Tests
                 {
                     var tree = Ui.Find<TreeView>(m, "tvAccount");
                     var grid = Ui.Get<GridView>(m, "gridView1");
+                    // First use of an empty database: the account goes to the first group, no group clicked.
+                    Ui.Dialog<FrmAccountGroup>(g => Save(g, "舊組"));
+                    Ui.Call(m, "添加分組ToolStripMenuItem_Click");
+                    Ui.Dialog<FrmAccount>(a => Save(a, "old", "pw"));
+                    Ui.Call(m, "普通帳號ToolStripMenuItem_Click");
+                    Assert.Equal("old", Seed.Cell(Ui.Get<Control>(m, "gcAccount"), 0, "Username"));
+                    Seed.Items(new Account_BLL().GetAll(((AccountGroup)tree.Nodes[0].Tag).Id).Single(), 1);
+
                     Ui.Dialog<FrmAccountGroup>(g => Save(g, "組一"));
                     Ui.Call(m, "添加分組ToolStripMenuItem_Click");
                     Ui.Dialog<FrmAccountGroup>(g => Save(g, "組一"));

@@ -70,7 +70,6 @@ namespace Shopee.Tests
                     Ui.Find<TextBox>(f, "txtTitle").Text = "新衣服";
                     Ui.Find<TextBox>(f, "txtPrice").Text = "12x";
                     Ui.Find<TextBox>(f, "txtQuantity").Text = "3";
-                    Ui.Find<ComboBox>(f, "cboCategory1").SelectedIndex = 1;
                     Ui.Find<ComboBox>(f, "cboCategory2").SelectedIndex = 1;
                     Ui.Find<ComboBox>(f, "cboState").SelectedIndex = 8;
                     Ui.Answer();
@@ -86,12 +85,16 @@ namespace Shopee.Tests
                 Ui.Call(frm, "tsmInsertGood_Click");
                 Assert.Equal(new[] { "價格和數量必須是整數！", "一张图片都没有！" }, Ui.Messages.Skip(1));
                 var good = new Good_BLL().GetAll().Single();
-                Assert.Equal(new object[] { "新衣服", 120, 3, "2", "202", "4" }, new object[] { good.Title, good.Price, good.Quantity, good.PcId, good.CategoryId, good.State });
+                Assert.Equal(new object[] { "新衣服", 120, 3, "1", "102", "4" }, new object[] { good.Title, good.Price, good.Quantity, good.PcId, good.CategoryId, good.State });
                 Assert.Equal(new byte[] { 9, 8, 7 }, good.Pic1);
                 Assert.Equal("新衣服", ((ShowGood)frm.gvLocation.GetRow(0)).Title);
-                Assert.Equal("3C相關\\耳機", Seed.Cell(Ui.Get<Control>(frm, "gcLocation"), 0, "CategoryId"));
+                Assert.Equal("女生衣著\\洋裝", Seed.Cell(Ui.Get<Control>(frm, "gcLocation"), 0, "CategoryId"));
 
-                Ui.Dialog<FrmInsert>(f => { Assert.Equal("", Ui.Find<TextBox>(f, "txtTitle").Text); f.Close(); });
+                Ui.Dialog<FrmInsert>(f =>
+                {
+                    Assert.Equal(new object[] { "", 0, 0 }, new object[] { Ui.Find<TextBox>(f, "txtTitle").Text, Ui.Find<ComboBox>(f, "cboCategory1").SelectedIndex, Ui.Find<ComboBox>(f, "cboCategory2").SelectedIndex });
+                    f.Close();
+                });
                 Ui.Call(frm, "tsmInsertGood_Click");
                 Ui.AllAnswered();
                 frm.Dispose();
@@ -129,10 +132,21 @@ namespace Shopee.Tests
         public void SelectedGoodsAreDeleted()
         {
             Seed.Group("G", 3);
+            var picture = Path.Combine(Folder, "a.jpg");
+            File.WriteAllBytes(picture, new byte[] { 9 });
             Ui.Run(() =>
             {
                 var frm = Seed.Main();
-                Seed.Select(Ui.Get<Control>(frm, "gcLocation"), 0, 2);
+                Ui.Dialog<FrmInsert>(f =>
+                {
+                    Ui.Find<TextBox>(f, "txtTitle").Text = "新衣服";
+                    Ui.Find<TextBox>(f, "txtPrice").Text = Ui.Find<TextBox>(f, "txtQuantity").Text = "1";
+                    Ui.ChooseFile(Ui.Get<OpenFileDialog>(f, "openFileDialog1"), picture);
+                    Ui.Find<Button>(f, "btnPic").PerformClick();
+                    Ui.Find<Button>(f, "btnSave").PerformClick();
+                });
+                Ui.Call(frm, "tsmInsertGood_Click");
+                Seed.Select(Ui.Get<Control>(frm, "gcLocation"), 0, 2, 3);
                 Ui.Answer(DialogResult.OK);
                 Ui.Call(frm, "tsmiDeleteGood_Click");
                 Assert.Equal("good1", new Good_BLL().GetAll().Single().Title);
@@ -147,6 +161,7 @@ namespace Shopee.Tests
         {
             Seed.Group("A", 7);
             Seed.Group("B", 4);
+            Seed.Group("C", 0);
             Ui.Run(() =>
             {
                 var frm = Seed.Main();
@@ -170,6 +185,10 @@ namespace Shopee.Tests
                 var tree = Ui.Find<TreeView>(frm, "tvLocation");
                 Ui.Call(frm, "tvLocation_NodeMouseClick", null, new TreeNodeMouseClickEventArgs(tree.Nodes[0].Nodes[1], MouseButtons.Left, 1, 0, 0));
                 Assert.Equal(new object[] { "總4個商品", "B" }, new object[] { Ui.Find<Label>(frm, "lblTotalCount").Text, grid.Rows[0].Cells["GoodGroupName"].Value });
+                Ui.Call(frm, "tvLocation_NodeMouseClick", null, new TreeNodeMouseClickEventArgs(tree.Nodes[0].Nodes[2], MouseButtons.Left, 1, 0, 0));
+                frm.txtJumpPage.Text = "1";
+                Ui.Call(frm, "txtJumpPage_KeyPress", null, new KeyPressEventArgs('\r'));
+                Assert.Equal(new object[] { "總0個商品", "1" }, new object[] { Ui.Find<Label>(frm, "lblTotalCount").Text, frm.txtJumpPage.Text });
                 frm.Dispose();
             });
         }

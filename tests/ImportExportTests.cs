@@ -22,12 +22,23 @@ namespace Shopee.Tests
             return file;
         }
 
-        /// <summary>Opens FrmImport from the main window and imports the file; returns the messages.</summary>
-        private static string Import(FrmMain frm, string file, int format, int group = 1, bool refused = false)
+        /// <summary>
+        /// Opens FrmImport from the main window and imports the file, after listing removed and
+        /// taking it off the list again; returns the messages.
+        /// </summary>
+        private static string Import(FrmMain frm, string file, int format, int group = 1, bool refused = false, string removed = null)
         {
             var text = "";
             Ui.Dialog<FrmImport>(f =>
             {
+                if (removed != null)
+                {
+                    Ui.ChooseFile(Ui.Get<OpenFileDialog>(f, "openFileDialog1"), removed);
+                    Ui.Find<Button>(f, "btnFile").PerformClick();
+                    var files = Ui.Find<ListView>(f, "lvFiles");
+                    files.Items[0].Selected = true;
+                    files.ContextMenuStrip.Items[0].PerformClick();
+                }
                 if (file != null)
                 {
                     Ui.ChooseFile(Ui.Get<OpenFileDialog>(f, "openFileDialog1"), file);
@@ -64,7 +75,7 @@ namespace Shopee.Tests
                 Assert.Contains("第2个商品，错误信息:一张图片都没有！", message);
                 Assert.Contains("文件1=>成功：1个，失败：1个", message);
                 Import(frm, ruten, 1);
-                Import(frm, collect, 2);
+                Import(frm, collect, 2, removed: collect);
                 var goods = new Good_BLL().GetAll().OrderBy(g => g.Id).ToList();
                 Assert.Equal(new[] { "衣A", "露天A", "采A" }, goods.Select(g => g.Title));
                 Assert.Equal(new object[] { "描述A", "8", "101", "1" }, new object[] { goods[0].Desc, goods[0].State, goods[0].CategoryId, goods[0].PcId });

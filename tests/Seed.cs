@@ -33,19 +33,25 @@ namespace Shopee.Tests
         {
             var accountGroup = new AccountGroup { Name = group };
             new AccountGroup_BLL().Insert(accountGroup);
-            var bll = new UGood_BLL();
             foreach (var a in accounts)
             {
                 var account = new Account { Username = a.Split(':')[0], Password = new AlgorithmHelper().EncryptString(a.Split(':')[1]), Type = "普通帳號", AccountGroupId = accountGroup.Id };
                 new Account_BLL().Insert(account);
-                for (int i = 0; i < items; i++)
-                {
-                    var g = Good(0, account.Username + " item" + i);
-                    bll.InsertNotSubmit(new UGood { AccountId = account.Id, Title = g.Title, Desc = g.Desc, PcId = g.PcId, CategoryId = g.CategoryId, Price = g.Price, Quantity = g.Quantity, Day = g.Day, State = g.State, Brand = g.Brand, Pic1 = g.Pic1 });
-                }
+                Items(account, items);
+            }
+            return accountGroup.Id;
+        }
+
+        /// <summary>Upload items named "user item0", "user item1", … for an account.</summary>
+        public static void Items(Account account, int items)
+        {
+            var bll = new UGood_BLL();
+            for (int i = 0; i < items; i++)
+            {
+                var g = Good(0, account.Username + " item" + i);
+                bll.InsertNotSubmit(new UGood { AccountId = account.Id, Title = g.Title, Desc = g.Desc, PcId = g.PcId, CategoryId = g.CategoryId, Price = g.Price, Quantity = g.Quantity, Day = g.Day, State = g.State, Brand = g.Brand, Pic1 = g.Pic1 });
             }
             bll.SaveChanges();
-            return accountGroup.Id;
         }
 
         public static FrmMain Main()

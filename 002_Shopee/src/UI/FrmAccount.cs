@@ -10,7 +10,8 @@ using shensigzs.Utilities;
 namespace Shopee.UI
 {
     /// <summary>
-    /// 帳號: adds an account to frm.accountGroup (insertOrUpdate 1) or edits frm.account (2).
+    /// 帳號: adds an account to frm.accountGroup, or to the first group while none is chosen
+    /// (insertOrUpdate 1), or edits frm.account (2).
     /// </summary>
     public partial class FrmAccount : XtraForm
     {
@@ -54,7 +55,7 @@ namespace Shopee.UI
             }
             if (insert)
             {
-                var account = new Account { Username = username, Password = alg.EncryptString(txtPassword.Text), Type = "普通帳號", AccountGroupId = frm.accountGroup.Id };
+                var account = new Account { Username = username, Password = alg.EncryptString(txtPassword.Text), Type = "普通帳號", AccountGroupId = (frm.accountGroup ?? new AccountGroup_BLL().GetAll()[0]).Id };
                 accountBll.Insert(account);
                 if (InsertAccount != null)
                     InsertAccount(account);

@@ -97,6 +97,7 @@ namespace Shopee.UI
             this.lvFiles.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.columnHeader1,
             this.columnHeader2});
+            this.lvFiles.ContextMenuStrip = this.contextMenuStrip1;
             this.lvFiles.Dock = System.Windows.Forms.DockStyle.Fill;
             this.lvFiles.FullRowSelect = true;
             this.lvFiles.GridLines = true;

@@ -59,7 +59,7 @@ namespace Shopee.UI
         {
             BingGroup();
             txtTitle.Text = txtPrice.Text = txtQuantity.Text = txtBrand.Text = txtDesc.Text = "";
-            cboDay.SelectedIndex = cboState.SelectedIndex = cboCategory1.SelectedIndex = 0;
+            cboDay.SelectedIndex = cboState.SelectedIndex = cboCategory1.SelectedIndex = cboCategory2.SelectedIndex = 0;
             SetPics(new byte[9][]);
             txtTitle.Focus();
         }

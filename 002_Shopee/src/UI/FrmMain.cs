@@ -471,8 +471,8 @@ Insert Into MAIN.[Temp_561469464] ([Id],[Title],[Desc],[PcId],[CategoryId],[Pric
                 pageNo = Convert.ToInt32(txtJumpPage.Text);
                 // Typed page numbers are clamped to 1..totalPage, and the box is rewritten to the
                 // clamped value.
+                if (pageNo > totalPage) txtJumpPage.EditValue = pageNo = totalPage;
                 if (pageNo < 1) txtJumpPage.EditValue = pageNo = 1;
-                else if (pageNo > totalPage) txtJumpPage.EditValue = pageNo = totalPage;
                 BingGood();
             }
         }

@@ -51,7 +51,7 @@ namespace Shopee.Data.BLL
         {
             // Single throws if no good has this id. GoodGroup is included so GoodGroupName can be
             // read. Desc is returned in full here.
-            var good = dbSet.Include(a=>a.GoodGroup).Single(a => a.Id == id);
+            var good = dbSet.Include(a=>a.GoodGroup).AsNoTracking().Single(a => a.Id == id);
             var showGood = new ShowGood()
             {
                 Id = good.Id,
