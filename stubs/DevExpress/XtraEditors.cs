@@ -101,6 +101,18 @@ namespace DevExpress.XtraEditors
                 e.Handled = true;
             base.OnKeyPress(e);
         }
+
+        /// <summary>An emptied numeric-mask box shows 0, selected, so the next digit replaces it.</summary>
+        protected override void OnTextChanged(EventArgs e)
+        {
+            if (Properties.Mask.MaskType == MaskType.Numeric && Text.Length == 0)
+            {
+                Text = "0";
+                SelectAll();
+                return;
+            }
+            base.OnTextChanged(e);
+        }
     }
 }
 
