@@ -18,9 +18,9 @@ namespace Shopee.Tests
             Ui.Find<Button>(f, "btn").PerformClick();
         }
 
-        private static void Click(object form, string tree, TreeNode node)
+        private static void Click(object form, string tree, TreeNode node, MouseButtons button = MouseButtons.Left)
         {
-            Ui.Call(form, tree + "_NodeMouseClick", null, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
+            Ui.Call(form, tree + "_NodeMouseClick", null, new TreeNodeMouseClickEventArgs(node, button, 1, 0, 0));
         }
 
         [Fact]
@@ -66,7 +66,9 @@ namespace Shopee.Tests
                     Assert.Equal("pw2", Seed.Cell(Ui.Get<Control>(m, "gcAccount"), 0, "Password"));
                     Assert.Equal("pw2", new Account_BLL().GetAll(((AccountGroup)tree.Nodes[1].Tag).Id).Single().Password);
 
-                    tree.SelectedNode = tree.Nodes[1];
+                    // The group menu acts on the group right-clicked, not on the one selected before.
+                    tree.SelectedNode = tree.Nodes[0];
+                    Click(m, "tvAccount", tree.Nodes[1], MouseButtons.Right);
                     Ui.Dialog<FrmAccountGroup>(g => { Assert.Equal("組一", Ui.Find<TextBox>(g, "txt").Text); Save(g, "組二"); });
                     Ui.Call(m, "修改分組ToolStripMenuItem_Click");
                     Assert.Equal("組二", tree.Nodes[1].Text);
@@ -78,7 +80,7 @@ namespace Shopee.Tests
                     Assert.Equal(0, new UGood_BLL().Count(null));
                     Assert.Empty(new Account_BLL().GetAll(((AccountGroup)tree.Nodes[0].Tag).Id));
 
-                    tree.SelectedNode = tree.Nodes[1];
+                    Click(m, "tvAccount", tree.Nodes[1], MouseButtons.Right);
                     Ui.Answer(DialogResult.OK);
                     Ui.Call(m, "刪除分組ToolStripMenuItem_Click");
                     Assert.Equal(new[] { "舊組" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));

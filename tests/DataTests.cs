@@ -46,9 +46,11 @@ namespace Shopee.Tests
         {
             Assert.Equal("女生衣著\\上衣", PublicHandle.GetFullPath("101"));
             Assert.Equal("", PublicHandle.GetFullPath("-1"));
+            Assert.Equal("女生衣著", PublicHandle.GetFullPath("1"));
             Assert.Equal("1", PublicHandle.GetCategoryId(101));
             Assert.Equal(new[] { "上衣", "洋裝" }, PublicHandle.GetCategories(1).Select(c => c.name));
             Assert.Equal("二手其他（請看商品敘述）", PublicHandle.GetStateName("4"));
+            Assert.Equal("", PublicHandle.GetStateName("0"));
             Assert.Equal("15天", PublicHandle.GetDays().Last().Name);
         }
     }

@@ -17,6 +17,11 @@ namespace Shopee.Tests
             Ui.Find<Button>(f, "btn").PerformClick();
         }
 
+        private static void Click(FrmMain frm, TreeNode node, MouseButtons button)
+        {
+            Ui.Call(frm, "tvLocation_NodeMouseClick", null, new TreeNodeMouseClickEventArgs(node, button, 1, 0, 0));
+        }
+
         [Fact]
         public void GoodGroupsAreAddedRenamedAndDeletedWithTheirGoods()
         {
@@ -42,6 +47,16 @@ namespace Shopee.Tests
                 Assert.True(new GoodGroup_BLL().GetByName("鞋子"));
 
                 new Good_BLL().Insert(Seed.Good(((GoodGroup)tree.SelectedNode.Tag).Id, "shoe"));
+                Ui.Dialog<FrmGroup>(f => Save(f, "txt", "帽子"));
+                Ui.Call(frm, "tsmiInsertGoodGroup_Click");
+                // A right click on another group selects it, so the menu deletes the group clicked.
+                Click(frm, tree.Nodes[0].Nodes[0], MouseButtons.Left);
+                Click(frm, tree.Nodes[0].Nodes[1], MouseButtons.Right);
+                Ui.Answer(DialogResult.OK);
+                Ui.Call(frm, "tsmiDeleteGoodGroup_Click");
+                Assert.Equal("鞋子", tree.Nodes[0].Nodes.Cast<TreeNode>().Single().Text);
+
+                tree.SelectedNode = tree.Nodes[0].Nodes[0];
                 Ui.Answer(DialogResult.OK);
                 Ui.Call(frm, "tsmiDeleteGoodGroup_Click");
                 Assert.Empty(tree.Nodes[0].Nodes);
@@ -179,6 +194,9 @@ namespace Shopee.Tests
                 frm.txtJumpPage.Text = "9";
                 Ui.Call(frm, "txtJumpPage_KeyPress", null, new KeyPressEventArgs('\r'));
                 Assert.Equal(new object[] { "3/3頁", "3" }, new object[] { pages.Text, frm.txtJumpPage.Text });
+                frm.txtJumpPage.Text = "99999999999";
+                Ui.Call(frm, "txtJumpPage_KeyPress", null, new KeyPressEventArgs('\r'));
+                Assert.Equal(new object[] { "1/3頁", "1" }, new object[] { pages.Text, frm.txtJumpPage.Text });
                 frm.cboCount.SelectedIndex = 5;
                 Assert.Equal(new object[] { "1/1頁", 11 }, new object[] { pages.Text, grid.Rows.Count });
 

@@ -108,6 +108,11 @@ namespace Shopee.Tests
         public void SelectedGoodsAreExportedWithTheirPicturesAndImportBack()
         {
             Seed.Group("G", 2);
+            var bll = new Good_BLL();
+            var first = bll.GetEntity(g => g.Title == "good0");
+            first.Desc = "a,b\nc";
+            first.Brand = "x,y";
+            bll.Update(first);
             var file = Path.Combine(Folder, "out", "goods.csv");
             Directory.CreateDirectory(Path.GetDirectoryName(file));
             Ui.Run(() =>
@@ -123,13 +128,28 @@ namespace Shopee.Tests
                 Ui.Call(frm, "tsmiExportGood_Click");
                 var lines = File.ReadAllLines(file);
                 Assert.Equal(ShopeeHeader, lines[0]);
-                Assert.StartsWith("good0,100,5,3,b,desc of good0,全新（未拆封/含吊牌）,\\pic\\", lines[1]);
+                Assert.StartsWith("good0,100,5,3,xy,ab c,全新（未拆封/含吊牌）,\\pic\\", lines[1]);
+                Assert.Equal(3, lines.Length);
                 Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(Directory.GetFiles(Path.Combine(Folder, "out", "pic")).First()));
 
                 Import(frm, file, 0);
                 var goods = new Good_BLL().GetAll();
                 Assert.Equal(4, goods.Count);
                 Assert.All(goods, g => Assert.Equal(new byte[] { 1, 2, 3 }, g.Pic1));
+                Assert.Single(goods, g => g.Desc == "ab c");
+
+                // An export that fails says so and can be started again.
+                Ui.Dialog<FrmExport>(f =>
+                {
+                    Ui.Find<TextBox>(f, "txtFile").Text = Path.Combine(file, "again.csv");
+                    Ui.Answer();
+                    Ui.Find<Button>(f, "btnStart").PerformClick();
+                    Ui.WaitFor(() => Ui.Messages.Count == 1);
+                    Assert.StartsWith("導出出錯！", Ui.Messages.Single());
+                    Assert.True(Ui.Find<Button>(f, "btnStart").Enabled);
+                    f.Close();
+                });
+                Ui.Call(frm, "tsmiExportGood_Click");
                 frm.Dispose();
             });
         }

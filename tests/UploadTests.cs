@@ -41,6 +41,11 @@ namespace Shopee.Tests
         {
             Seed.Accounts("A", 1, "s1:p1");
             Seed.Accounts("B", 1, "s2:p2");
+            var bll = new UGood_BLL();
+            var first = bll.GetAll().OrderBy(u => u.Id).First();
+            first.Title = "5\" \\ 鞋";
+            first.Brand = "牌\"";
+            bll.Update(first);
             Ui.Run(() =>
             {
                 var frm = Seed.Main();
@@ -62,7 +67,7 @@ namespace Shopee.Tests
             });
             Assert.Equal(new[] { 1, 0 }, new UGood_BLL().GetAll().OrderBy(u => u.Id).Select(u => u.UploadState));
             var listing = server.Listings.Single();
-            Assert.Equal(new object[] { "s1 item0", "100", 5, 1 }, new object[] { (string)listing["name"], (string)listing["price"], (int)listing["stock"], listing["images"].Count() });
+            Assert.Equal(new object[] { "5\" \\ 鞋", "牌\"", "100", 5, 1 }, new object[] { (string)listing["name"], (string)listing["brand"], (string)listing["price"], (int)listing["stock"], listing["images"].Count() });
         }
 
         /// <summary>Runs UGood.Start with the cookie and returns the messages it showed.</summary>
@@ -88,7 +93,7 @@ namespace Shopee.Tests
             Assert.Equal("", new StaticCommand().Login("s1", "wrong"));
 
             var pictureRefused = Start(new UGood_BLL().GetById(id), "SPC_SC_TK=forged");
-            Assert.Equal(new[] { "正在上傳圖片", "確認上傳", "上传失败" }, pictureRefused);
+            Assert.Equal(new[] { "正在上傳圖片", "图片上传失败" }, pictureRefused);
 
             var ugood = new UGood_BLL().GetById(id);
             ugood.Quantity = 0;

@@ -107,14 +107,15 @@ namespace Shopee.Command
         public static string GetFullPath(string id)
         {
             // Only two levels are joined: parent name, a backslash, then this name, e.g. parent
-            // "A" and child "B" give "A\B". An unknown id gives "".
+            // "A" and child "B" give "A\B". A top-level category gives its own name, an unknown
+            // id "".
             var fullPath = string.Empty;
             var list = JsonConvert.DeserializeObject<List<Category>>(Resources.category);
             var entity = list.SingleOrDefault(a => a.id == Convert.ToInt32(id));
             if (entity != null)
             {
                 var fullEntity = list.SingleOrDefault(a => a.id == entity.parentid);
-                fullPath = fullEntity.name + "\\" + entity.name;
+                fullPath = (fullEntity == null ? "" : fullEntity.name + "\\") + entity.name;
                 return fullPath;
             }
             return "";
@@ -127,9 +128,10 @@ namespace Shopee.Command
         /// <returns></returns>
         public static string GetStateName(string id)
         {
-            // Matches on Id, not on list position, so "4" finds the last entry.
+            // Matches on Id, not on list position, so "4" finds the last entry. An id that matches
+            // nothing gives "".
             var entity = GetStatus().SingleOrDefault(a => a.Id == Convert.ToInt32(id));
-            return entity.Name;
+            return entity == null ? "" : entity.Name;
         }
 
         /// <summary>

@@ -66,6 +66,12 @@ namespace Shopee.Internet
                 list.Add(UploadPic(ugood.Pic9));
             }
 
+            // With no id at all (no pictures, or every upload failed) "" is returned, which the
+            // caller reports as a failed picture upload.
+            if (list.TrueForAll(string.IsNullOrEmpty))
+            {
+                return "";
+            }
             // A JSON array of the ids, e.g. ["a","b"], is put into the {images} placeholder as it
             // is.
             var img = JsonConvert.SerializeObject(list);
@@ -118,19 +124,19 @@ namespace Shopee.Internet
         public string Confirmation(string picid)
         {
             // Desc must not be null. CR is dropped and LF becomes a literal \n so the text stays
-            // on one line. A blank Brand becomes JSON null, any other value a quoted string.
-            Data = Resources.data.Replace("{name}", ugood.Title)
+            // on one line. Texts are escaped as JSON strings, so quotes and backslashes stay
+            // text. A blank Brand becomes JSON null, any other value a quoted string.
+            Data = Resources.data.Replace("{name}", JsonText(ugood.Title))
                 .Replace("{catid}", ugood.PcId)
                 .Replace("{price}", ugood.Price.ToString())
-                .Replace("{desc}", ugood.Desc
-                    .Replace("\r", "")
-                    .Replace("\n", "\\n"))
+                .Replace("{desc}", JsonText(ugood.Desc
+                    .Replace("\r", "")))
                 .Replace("{images}", picid)
                 .Replace("{day}", ugood.Day.ToString())
                 .Replace("{condition}", ugood.State.ToString())
                 .Replace("{stock}", ugood.Quantity.ToString())
                 .Replace("{subcategories}", ugood.CategoryId)
-                .Replace("{brand}", string.IsNullOrWhiteSpace(ugood.Brand) ? "null" : "\"" + ugood.Brand + "\"");
+                .Replace("{brand}", string.IsNullOrWhiteSpace(ugood.Brand) ? "null" : JsonConvert.ToString(ugood.Brand));
             WriteLog("Data:" + Data);
             Item = new HttpItem()
             {
@@ -160,6 +166,15 @@ namespace Shopee.Internet
             return url;
 
         }
+        /// <summary>
+        /// The text as the inside of a JSON string: "a\"b" for a"b.
+        /// </summary>
+        static string JsonText(string text)
+        {
+            var quoted = JsonConvert.ToString(text);
+            return quoted.Substring(1, quoted.Length - 2);
+        }
+
         /// <summary>
         /// Disposes the grid view held in gridview. Nulling it makes a second Dispose do nothing.
         /// </summary>

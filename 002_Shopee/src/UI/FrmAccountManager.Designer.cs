@@ -120,17 +120,28 @@ namespace Shopee.UI
             if (dia == DialogResult.OK)
             {
                 ssm.ShowWaitForm();
-                accountGroup = tvAccount.SelectedNode.Tag as AccountGroup;
-                accountGroupBll.Delete(accountGroup.Id);
-                BingGroup();
+                try
+                {
+                    accountGroup = tvAccount.SelectedNode.Tag as AccountGroup;
+                    accountGroupBll.Delete(accountGroup.Id);
+                    BingGroup();
+                }
+                catch (Exception ex)
+                {
+                    ssm.CloseWaitForm();
+                    FormHelper.GeneralMbox("刪除出錯！" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
                 ssm.CloseWaitForm();
             }
         }
 
         private void tvAccount_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
         {
-            if (e.Button == MouseButtons.Left)
+            // A right click selects the group too, so the group menu acts on the group clicked.
+            if (e.Button == MouseButtons.Left || e.Button == MouseButtons.Right)
             {
+                tvAccount.SelectedNode = e.Node;
                 accountGroup = e.Node.Tag as AccountGroup;
                 BingAccount(accountGroup.Id);
             }

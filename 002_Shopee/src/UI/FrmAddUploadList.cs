@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -52,9 +53,9 @@ namespace Shopee.UI
         public FrmAddUploadList()
         {
             InitializeComponent();
-            // Start runs on a thread-pool task and sets pb, lbl and btnAdd directly, so the
-            // cross-thread check is turned off here instead of marshalling each update through
-            // Invoke.
+            // Start runs on a thread-pool task that reads the tree and the grid directly and
+            // changes pb, lbl and btnAdd through Invoke; the cross-thread check is turned off for
+            // those reads.
             CheckForIllegalCrossThreadCalls = false;
         }
 
@@ -120,8 +121,10 @@ namespace Shopee.UI
         /// </summary>
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            // Runs off the UI thread so the form keeps repainting. Any exception from Start ends
-            // in the message box.
+            // Runs off the UI thread so the form keeps repainting. The button is disabled before
+            // the task starts, so a second click cannot add the goods twice. Any exception from
+            // Start ends in the message box and re-enables the button.
+            btnAdd.Enabled = false;
             Task.Factory.StartNew(() =>
             {
                 try
@@ -131,7 +134,8 @@ namespace Shopee.UI
                 }
                 catch (Exception ex)
                 {
-                    FormHelper.GeneralMbox(ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    this.Invoke(new ThreadStart(() => btnAdd.Enabled = true));
+                    this.Invoke(new ThreadStart(() => FormHelper.GeneralMbox(ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk)));
                 }
             });
         }
@@ -141,30 +145,30 @@ namespace Shopee.UI
         /// </summary>
         private void Start()
         {
-            pb.Position = 0;
-            pb.Properties.Maximum = rowIndexs.Count();
-            btnAdd.Enabled = false;
+            this.Invoke(new ThreadStart(() => pb.Position = 0));
+            this.Invoke(new ThreadStart(() => pb.Properties.Maximum = rowIndexs.Count()));
+            this.Invoke(new ThreadStart(() => btnAdd.Enabled = false));
             treeNodes = GetCheckNodes();
             if (treeNodes.Count == 0)
             {
-                FormHelper.GeneralMbox("您未選擇帳號！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                btnAdd.Enabled = true;
+                this.Invoke(new ThreadStart(() => FormHelper.GeneralMbox("您未選擇帳號！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk)));
+                this.Invoke(new ThreadStart(() => btnAdd.Enabled = true));
                 return;
             }
             else
             {
-                lbl.Text = string.Format("您選擇{0}個帳號", treeNodes.Count);
+                this.Invoke(new ThreadStart(() => lbl.Text = string.Format("您選擇{0}個帳號", treeNodes.Count)));
             }
 
             foreach (TreeNode item in treeNodes)
             {
                 // The bar restarts for each account and counts that account's rows only. With 3
                 // accounts and 50 rows it fills 0 to 50 three times.
-                pb.Position = 0;
+                this.Invoke(new ThreadStart(() => pb.Position = 0));
                 Account account = item.Tag as Account;
                 for (int i = 0; i < rowIndexs.Count(); i++)
                 {
-                    pb.Position += 1;
+                    this.Invoke(new ThreadStart(() => pb.Position += 1));
                     if (rowIndexs[i] >= 0)
                     {
                         var showGood = frmMain.gvLocation.GetRow(rowIndexs[i]) as ShowGood;
@@ -183,8 +187,8 @@ namespace Shopee.UI
             // One save covers every account and row, so an exception thrown before this line skips
             // it.
             uGoodBll.SaveChanges();
-            btnAdd.Enabled = true;
-            FormHelper.GeneralMbox("所有帐号添加完成！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            this.Invoke(new ThreadStart(() => btnAdd.Enabled = true));
+            this.Invoke(new ThreadStart(() => FormHelper.GeneralMbox("所有帐号添加完成！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk)));
         }
 
         /// <summary>

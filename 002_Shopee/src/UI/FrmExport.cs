@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
@@ -26,8 +27,9 @@ namespace Shopee.UI
         public FrmExport(List<ShowGood> showGoods)
         {
             InitializeComponent();
-            // The export runs on a worker task that touches btnStart, pb and txtFile directly;
-            // this turns off the cross-thread check that would otherwise throw on those calls.
+            // The export runs on a worker task that reads txtFile directly and changes btnStart and
+            // pb through Invoke; this turns off the cross-thread check that would otherwise throw
+            // on those reads.
             Control.CheckForIllegalCrossThreadCalls = false;
             this.showGoods = showGoods;
         }
@@ -62,17 +64,29 @@ namespace Shopee.UI
                 return;
             }
 
+            // Disabled for the run so a second click cannot start another export writing the same
+            // file.
+            btnStart.Enabled = false;
             Task.Factory.StartNew(() =>
             {
-                // Disabled for the run so a second click cannot start another export writing the
-                // same file.
-                btnStart.Enabled = false;
-                // One step per good, so the bar is full when the loop ends.
-                pb.Properties.Maximum = showGoods.Count;
-                Export();
+                // One step per good from an empty bar, so the bar is full when the loop ends.
+                this.Invoke(new ThreadStart(() => pb.Properties.Maximum = showGoods.Count));
+                this.Invoke(new ThreadStart(() => pb.Position = 0));
+                try
+                {
+                    Export();
+                }
+                catch (Exception ex)
+                {
+                    // A failed export re-enables the button and says why, instead of ending the
+                    // task unseen.
+                    this.Invoke(new ThreadStart(() => btnStart.Enabled = true));
+                    this.Invoke(new ThreadStart(() => FormHelper.GeneralMbox("導出出錯！" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information)));
+                    return;
+                }
                 MemoryHelper.Gc();
-                btnStart.Enabled = true;
-                FormHelper.GeneralMbox("導出完成！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                this.Invoke(new ThreadStart(() => btnStart.Enabled = true));
+                this.Invoke(new ThreadStart(() => FormHelper.GeneralMbox("導出完成！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information)));
             });
         }
 
@@ -86,8 +100,9 @@ namespace Shopee.UI
                 Directory.CreateDirectory(path + "\\pic");
             }
             
-            // Encoding.Default is the system ANSI code page; false overwrites an existing file.
-            StreamWriter srDes = new StreamWriter(
+            // Encoding.Default is the system ANSI code page; false overwrites an existing file. The
+            // writer is closed when Export ends, also when it fails.
+            using StreamWriter srDes = new StreamWriter(
     txtFile.Text, false, System.Text.Encoding.Default, 1
     );
             Guid guid2;
@@ -96,7 +111,7 @@ namespace Shopee.UI
             Good good = null;
             for (int i = 0; i < showGoods.Count; i++)
             {
-                pb.Position += 1;
+                this.Invoke(new ThreadStart(() => pb.Position += 1));
                 good = goodBll.GetById(showGoods[i].Id);
                 StringBuilder sb1 = new StringBuilder();
                 // Commas are removed so the title stays in one column.
@@ -104,11 +119,12 @@ namespace Shopee.UI
                 sb1.Append(good.Price + ",");
                 sb1.Append(good.Quantity+",");
                 sb1.Append(good.Day+",");
-                sb1.Append(good.Brand + ",");
-                sb1.Append(good.Desc + ",");
-                // First throws if no status has the good's State as its Id, and the remaining rows
-                // are not written.
-                sb1.Append(PublicHandle.GetStatus().First(a => a.Id == Convert.ToInt32(good.State)).Name + ",");
+                // Commas and line breaks are removed from the brand and the description too, so
+                // each stays in its column and the row on one line.
+                sb1.Append((good.Brand ?? "").Replace(",", "") + ",");
+                sb1.Append(good.Desc.Replace(",", "").Replace("\r", "").Replace("\n", " ") + ",");
+                // A State that no status has as its Id gives an empty name.
+                sb1.Append(PublicHandle.GetStateName(good.State) + ",");
 
                 // An empty or missing picture still writes its comma, so every row keeps nine
                 // picture columns in header order.

@@ -9,6 +9,7 @@ using Shopee.Data.Model;
 using Shopee.Command;
 using System.IO;
 using Shopee.Data.IBLL;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Data.Entity.Infrastructure;
 using System.Data.Entity.Validation;
@@ -27,8 +28,9 @@ namespace Shopee.UI
         public FrmImport()
         {
             InitializeComponent();
-            // The import runs on a worker task that touches controls directly. With this check on,
-            // those calls would throw InvalidOperationException under the debugger.
+            // The import runs on a worker task that reads the file list, format and group directly
+            // and changes controls through Invoke. With this check on, those reads would throw
+            // InvalidOperationException under the debugger.
             CheckForIllegalCrossThreadCalls = false;
         }
 
@@ -88,11 +90,12 @@ namespace Shopee.UI
         {
             rtxtMessage.Clear();
             // Runs the import off the UI thread so the form keeps repainting. The button is
-            // disabled inside the task, and every early return must re-enable it.
+            // disabled before the task starts, so a second click cannot start another import,
+            // and every early return must re-enable it.
+            this.btnState.Enabled = false;
             Task.Factory.StartNew(() =>
             {
-                this.btnState.Enabled = false;
-                pb.Position = 0;
+                this.Invoke(new ThreadStart(() => pb.Position = 0));
                 string endString = string.Empty;
                 errorCount = 0;
 
@@ -116,8 +119,8 @@ namespace Shopee.UI
                     endString = "導入任务完成，请记得批量分类！";
                 }
 
-                FormHelper.GeneralMbox(endString, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                this.btnState.Enabled = true;
+                this.Invoke(new ThreadStart(() => FormHelper.GeneralMbox(endString, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information)));
+                this.Invoke(new ThreadStart(() => this.btnState.Enabled = true));
             });
 
         }
@@ -128,21 +131,21 @@ namespace Shopee.UI
         {
             if (this.lvFiles.Items.Count == 0)
             {
-                FormHelper.GeneralMbox("請先選擇文件！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                this.btnState.Enabled = true;
+                this.Invoke(new ThreadStart(() => FormHelper.GeneralMbox("請先選擇文件！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information)));
+                this.Invoke(new ThreadStart(() => this.btnState.Enabled = true));
                 return false;
             }
 
             if (this.cboGroup.Items.Count == 0)
             {
-                FormHelper.GeneralMbox("請至少添加一個分組！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                this.btnState.Enabled = true;
+                this.Invoke(new ThreadStart(() => FormHelper.GeneralMbox("請至少添加一個分組！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information)));
+                this.Invoke(new ThreadStart(() => this.btnState.Enabled = true));
                 return false;
             }
             if (this.cboGroup.SelectedIndex == 0)
             {
-                FormHelper.GeneralMbox("請選擇商品分組！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                this.btnState.Enabled = true;
+                this.Invoke(new ThreadStart(() => FormHelper.GeneralMbox("請選擇商品分組！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information)));
+                this.Invoke(new ThreadStart(() => this.btnState.Enabled = true));
                 return false;
             }
 
@@ -158,11 +161,11 @@ namespace Shopee.UI
             {
                 for (int i = 0; i < this.lvFiles.Items.Count; i++)
                 {
-                    pb.Properties.Maximum = 0;
+                    this.Invoke(new ThreadStart(() => pb.Properties.Maximum = 0));
                     // Per file, so each summary line counts only that file's failures.
                     errorCount = 0;
                     listItem = this.lvFiles.Items[i];
-                    listItem.SubItems[1].Text = "正在導入";
+                    this.Invoke(new ThreadStart(() => listItem.SubItems[1].Text = "正在導入"));
                     string fileName = this.lvFiles.Items[i].Text;
                     // Keeps the folder without a trailing separator, and image names are appended
                     // to it directly. So image fields must start with a backslash: "C:\data\a.csv"
@@ -178,21 +181,23 @@ namespace Shopee.UI
 
 
                     CheckFormat(rows);
-                    pb.Properties.Maximum = rows.Count;
+                    this.Invoke(new ThreadStart(() => pb.Properties.Maximum = rows.Count));
                     ImportGood(rows);
                     // Goods are only queued per row and written here once per file. A save failure
                     // ends the loop, so later files are not imported.
                     goodBll.SaveChanges();
-                    listItem.SubItems[1].Text = "導入完成";
+                    this.Invoke(new ThreadStart(() => listItem.SubItems[1].Text = "導入完成"));
                     // The -1 discounts the header row, which rows still contains. Example: a
                     // header plus 100 products with 3 failures gives rows.Count 101 and reports 97
                     // succeeded. Rows skipped by a null return also land in the success count.
-                    rtxtMessage.AppendText(string.Format("文件{2}=>成功：{0}个，失败：{1}个" + Environment.NewLine, rows.Count - errorCount - 1, errorCount, i + 1));
+                    this.Invoke(new ThreadStart(() => rtxtMessage.AppendText(string.Format("文件{2}=>成功：{0}个，失败：{1}个" + Environment.NewLine, rows.Count - errorCount - 1, errorCount, i + 1))));
                     MemoryHelper.Gc();
                 }
             }
+            // A file that fails is marked 導入失敗 and its error is shown in the message box.
             catch (DbEntityValidationException dbEx)
             {
+                this.Invoke(new ThreadStart(() => listItem.SubItems[1].Text = "導入失敗"));
                 foreach (var validationErrors in dbEx.EntityValidationErrors)
                 {
                     foreach (var validationError in validationErrors.ValidationErrors)
@@ -200,11 +205,13 @@ namespace Shopee.UI
                         PublicHandle.Logger.Error(string.Format("{0}:{1}",
                             validationError.PropertyName,
                             validationError.ErrorMessage));
+                        this.Invoke(new ThreadStart(() => rtxtMessage.AppendText(validationError.PropertyName + ":" + validationError.ErrorMessage + Environment.NewLine)));
                     }
                 }
             }
             catch (DbUpdateException ex)
             {
+                this.Invoke(new ThreadStart(() => listItem.SubItems[1].Text = "導入失敗"));
                 PublicHandle.Logger.Error(ex.ToString());
                 if (ex.InnerException != null)
                 {
@@ -212,18 +219,19 @@ namespace Shopee.UI
                     // database's own message.
                     if (ex.InnerException.InnerException != null)
                     {
-                        rtxtMessage.AppendText(ex.InnerException.InnerException.ToString() + Environment.NewLine);
+                        this.Invoke(new ThreadStart(() => rtxtMessage.AppendText(ex.InnerException.InnerException.ToString() + Environment.NewLine)));
                     }
                     else
                     {
-                        rtxtMessage.AppendText(ex.InnerException.ToString() + Environment.NewLine);
+                        this.Invoke(new ThreadStart(() => rtxtMessage.AppendText(ex.InnerException.ToString() + Environment.NewLine)));
                     }
 
                 }
             }
             catch (Exception ex)
             {
-                rtxtMessage.AppendText(ex.Message + Environment.NewLine);
+                this.Invoke(new ThreadStart(() => listItem.SubItems[1].Text = "導入失敗"));
+                this.Invoke(new ThreadStart(() => rtxtMessage.AppendText(ex.Message + Environment.NewLine)));
             }
         }
 
@@ -296,7 +304,7 @@ namespace Shopee.UI
             Good good = null;
             for (int i = 0; i < rows.Count; i++)
             {
-                pb.Position += 1;
+                this.Invoke(new ThreadStart(() => pb.Position += 1));
 
                 // Runs at rows 0, 100, 200 and so on, while image bytes for the whole file are
                 // still held until SaveChanges.
@@ -346,12 +354,12 @@ namespace Shopee.UI
                 catch (ExceptionHelper ae)
                 {
                     // i counts the header as 0, so the first product is reported as 1.
-                    rtxtMessage.AppendText(string.Format("第{0}个商品，错误信息:{1}" + Environment.NewLine, i, ae.Message));
+                    this.Invoke(new ThreadStart(() => rtxtMessage.AppendText(string.Format("第{0}个商品，错误信息:{1}" + Environment.NewLine, i, ae.Message))));
                     errorCount++;
                 }
                 catch (Exception ae)
                 {
-                    rtxtMessage.AppendText(string.Format("第{0}个商品，错误信息:{1}" + Environment.NewLine, i, ae.Message));
+                    this.Invoke(new ThreadStart(() => rtxtMessage.AppendText(string.Format("第{0}个商品，错误信息:{1}" + Environment.NewLine, i, ae.Message))));
                     errorCount++;
                 }
 
@@ -617,8 +625,9 @@ namespace Shopee.UI
 
         private void tsmiDelete_Click(object sender, EventArgs e)
         {
-            // MultiSelect is off, so at most one file is selected and removed.
-            this.lvFiles.SelectedItems[0].Remove();
+            // MultiSelect is off, so at most one file is selected and removed; with none, nothing is.
+            if (this.lvFiles.SelectedItems.Count > 0)
+                this.lvFiles.SelectedItems[0].Remove();
         }
     }
 }

@@ -111,8 +111,11 @@ namespace Shopee.UI
             {
                 GoodGroup goodGroup = tvLocation.SelectedNode.Tag as GoodGroup;
                 goodGroupBll.Delete(goodGroup.Id);
-                // The node is removed directly, so the tree stays in step without a rebind.
+                // The node is removed directly, so the tree stays in step without a rebind. The
+                // list is reloaded, without the deleted group as its filter, so its goods go too.
+                if (curNode == tvLocation.SelectedNode) curNode = null;
                 tvLocation.SelectedNode.Remove();
+                BingGood();
             }
         }
         //插入树节点
@@ -269,7 +272,7 @@ namespace Shopee.UI
                     Directory.Delete(AppDomain.CurrentDomain.BaseDirectory + "temp\\", true);
                 }
                 string sql = string.Empty;
-                ShopeeContext sc = new ShopeeContext();
+                using ShopeeContext sc = new ShopeeContext();
 
                 Table t = sc.Database.SqlQuery<Table>("PRAGMA table_info(goods)").SingleOrDefault(a => a.name.Equals("GoodGroupId") && a.notnull == 1);
                 if (t == null)
@@ -383,9 +386,10 @@ Insert Into MAIN.[Temp_561469464] ([Id],[Title],[Desc],[PcId],[CategoryId],[Pric
             this.Invoke(new ThreadStart(() =>
             {
                 ShowGood showGood = goodBll.GetByIdShow(good.Id);
-                // The new row is added to the current page list only. The total, the page count
-                // and the page size limit catch up on the next reload.
-                showGoods.Add(showGood);
+                // The new row is added to the local grid's current page list only, which showGoods
+                // no longer holds once the upload list was loaded. The total, the page count and
+                // the page size limit catch up on the next reload.
+                ((List<ShowGood>)gcLocation.DataSource).Add(showGood);
                 gcLocation.RefreshDataSource();
 
             }));
@@ -468,9 +472,9 @@ Insert Into MAIN.[Temp_561469464] ([Id],[Title],[Desc],[PcId],[CategoryId],[Pric
         {
             if (e.KeyChar == '\r')
             {
-                pageNo = Convert.ToInt32(txtJumpPage.Text);
+                int.TryParse(txtJumpPage.Text, out pageNo);
                 // Typed page numbers are clamped to 1..totalPage, and the box is rewritten to the
-                // clamped value.
+                // clamped value; text that is no number, or a number past int, gives page 1.
                 if (pageNo > totalPage) txtJumpPage.EditValue = pageNo = totalPage;
                 if (pageNo < 1) txtJumpPage.EditValue = pageNo = 1;
                 BingGood();
@@ -530,6 +534,8 @@ Insert Into MAIN.[Temp_561469464] ([Id],[Title],[Desc],[PcId],[CategoryId],[Pric
         private void tvLocation_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
         {
             curNode = e.Node;
+            // A right click selects the group too, so the group menu acts on the group shown.
+            tvLocation.SelectedNode = e.Node;
             this.xtraTabControl1.SelectedTabPageIndex = 0;
             BingGoodLocation();
         }
