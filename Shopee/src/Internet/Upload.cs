@@ -88,8 +88,8 @@ namespace Shopee.Internet
                     RandomHelper.RandomLetter(2, 0),
                     RandomHelper.RandomNum(1, 0));
             string picDataHead = Resources.picDataHead.Replace("{r13}", r13);
-            string picDataFood = Resources.picDataFood.Replace("{r13}", r13);
-            byte[] bytes = StreamHelper.DataToByte(picDataHead, picDataFood, pic);
+            string picDataFoot = Resources.picDataFoot.Replace("{r13}", r13);
+            byte[] bytes = StreamHelper.DataToByte(picDataHead, picDataFoot, pic);
             var url = Host + "/api/v1/images/?aspect=1&SPC_CDS=YOUR_SPC_CDS_TOKEN";
             Item = new HttpItem
             {

@@ -27,7 +27,7 @@ namespace Shopee.Properties
 
         internal static string picDataHead { get { return ResourceManager.GetString("picDataHead", Culture); } }
 
-        internal static string picDataFood { get { return ResourceManager.GetString("picDataFood", Culture); } }
+        internal static string picDataFoot { get { return ResourceManager.GetString("picDataFoot", Culture); } }
 
         internal static string data { get { return ResourceManager.GetString("data", Culture); } }
     }

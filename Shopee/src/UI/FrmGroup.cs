@@ -51,24 +51,24 @@ namespace Shopee.UI
             //新增
             if (goodGroup == null)
             {
-                GoodGroup illsGG = new GoodGroup
+                GoodGroup newGoodGroup = new GoodGroup
                 {
                     Name = txt.Text,
                 };
                 // The same instance goes to both callbacks after the insert; either callback may
                 // be left unset.
-                goodGroupBll.Insert(illsGG);
+                goodGroupBll.Insert(newGoodGroup);
 
                 //列表框添加数据
                 if (insertGoodGroup != null)
                 {
-                    insertGoodGroup(illsGG);
+                    insertGoodGroup(newGoodGroup);
                 }
 
                 //下拉框存放数据
                 if (insertCboGoodGroup != null)
                 {
-                    insertCboGoodGroup(illsGG);
+                    insertCboGoodGroup(newGoodGroup);
                 }
             }
             //编辑

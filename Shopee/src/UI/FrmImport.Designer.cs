@@ -24,7 +24,7 @@ namespace Shopee.UI
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
             this.pb = new DevExpress.XtraEditors.ProgressBarControl();
-            this.btnState = new System.Windows.Forms.Button();
+            this.btnStart = new System.Windows.Forms.Button();
             this.cboFormat = new System.Windows.Forms.ComboBox();
             this.cboGroup = new System.Windows.Forms.ComboBox();
             this.btnFile = new System.Windows.Forms.Button();
@@ -84,7 +84,7 @@ namespace Shopee.UI
             // splitContainer2.Panel2
             // 
             this.splitContainer2.Panel2.Controls.Add(this.pb);
-            this.splitContainer2.Panel2.Controls.Add(this.btnState);
+            this.splitContainer2.Panel2.Controls.Add(this.btnStart);
             this.splitContainer2.Panel2.Controls.Add(this.cboFormat);
             this.splitContainer2.Panel2.Controls.Add(this.cboGroup);
             this.splitContainer2.Panel2.Controls.Add(this.btnFile);
@@ -127,15 +127,15 @@ namespace Shopee.UI
             this.pb.Size = new System.Drawing.Size(510, 18);
             this.pb.TabIndex = 19;
             // 
-            // btnState
+            // btnStart
             // 
-            this.btnState.Location = new System.Drawing.Point(358, 9);
-            this.btnState.Name = "btnState";
-            this.btnState.Size = new System.Drawing.Size(86, 35);
-            this.btnState.TabIndex = 18;
-            this.btnState.Text = "開始";
-            this.btnState.UseVisualStyleBackColor = true;
-            this.btnState.Click += new System.EventHandler(this.btnState_Click);
+            this.btnStart.Location = new System.Drawing.Point(358, 9);
+            this.btnStart.Name = "btnStart";
+            this.btnStart.Size = new System.Drawing.Size(86, 35);
+            this.btnStart.TabIndex = 18;
+            this.btnStart.Text = "開始";
+            this.btnStart.UseVisualStyleBackColor = true;
+            this.btnStart.Click += new System.EventHandler(this.btnStart_Click);
             // 
             // cboFormat
             // 
@@ -231,7 +231,7 @@ namespace Shopee.UI
         private System.Windows.Forms.ColumnHeader columnHeader1;
         private System.Windows.Forms.ColumnHeader columnHeader2;
         private DevExpress.XtraEditors.ProgressBarControl pb;
-        private System.Windows.Forms.Button btnState;
+        private System.Windows.Forms.Button btnStart;
         private System.Windows.Forms.ComboBox cboGroup;
         private System.Windows.Forms.Button btnFile;
         private System.Windows.Forms.RichTextBox rtxtMessage;

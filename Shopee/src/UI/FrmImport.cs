@@ -86,13 +86,13 @@ namespace Shopee.UI
         }
 
        
-        private void btnState_Click(object sender, EventArgs e)
+        private void btnStart_Click(object sender, EventArgs e)
         {
             rtxtMessage.Clear();
             // Runs the import off the UI thread so the form keeps repainting. The button is
             // disabled before the task starts, so a second click cannot start another import,
             // and every early return must re-enable it.
-            this.btnState.Enabled = false;
+            this.btnStart.Enabled = false;
             Task.Factory.StartNew(() =>
             {
                 this.Invoke(new ThreadStart(() => pb.Position = 0));
@@ -120,7 +120,7 @@ namespace Shopee.UI
                 }
 
                 this.Invoke(new ThreadStart(() => FormHelper.GeneralMbox(endString, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information)));
-                this.Invoke(new ThreadStart(() => this.btnState.Enabled = true));
+                this.Invoke(new ThreadStart(() => this.btnStart.Enabled = true));
             });
 
         }
@@ -132,20 +132,20 @@ namespace Shopee.UI
             if (this.lvFiles.Items.Count == 0)
             {
                 this.Invoke(new ThreadStart(() => FormHelper.GeneralMbox("請先選擇文件！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information)));
-                this.Invoke(new ThreadStart(() => this.btnState.Enabled = true));
+                this.Invoke(new ThreadStart(() => this.btnStart.Enabled = true));
                 return false;
             }
 
             if (this.cboGroup.Items.Count == 0)
             {
                 this.Invoke(new ThreadStart(() => FormHelper.GeneralMbox("請至少添加一個分組！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information)));
-                this.Invoke(new ThreadStart(() => this.btnState.Enabled = true));
+                this.Invoke(new ThreadStart(() => this.btnStart.Enabled = true));
                 return false;
             }
             if (this.cboGroup.SelectedIndex == 0)
             {
                 this.Invoke(new ThreadStart(() => FormHelper.GeneralMbox("請選擇商品分組！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information)));
-                this.Invoke(new ThreadStart(() => this.btnState.Enabled = true));
+                this.Invoke(new ThreadStart(() => this.btnStart.Enabled = true));
                 return false;
             }
 
@@ -172,7 +172,7 @@ namespace Shopee.UI
                     // gives "C:\data", and "\img\1.jpg" becomes "C:\data\img\1.jpg".
                     path = fileName.Substring(0, fileName.LastIndexOf(Path.DirectorySeparatorChar));
                     importString = new StringBuilder();
-                    importString.Append(ReadImprotFile(fileName));
+                    importString.Append(ReadImportFile(fileName));
 
                     List<string> rows = importString.ToString().SplitString(Environment.NewLine);
                     // Blank lines are dropped before indexing, so the row number shown in error
@@ -236,7 +236,7 @@ namespace Shopee.UI
         }
 
 
-        private string ReadImprotFile(string fileName)
+        private string ReadImportFile(string fileName)
         {
             // FileShare.ReadWrite lets the file be read while another process has it open for
             // writing.

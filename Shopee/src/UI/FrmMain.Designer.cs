@@ -54,8 +54,8 @@ namespace Shopee.UI
             this.tsmiBatchTitle = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiBatchQuantity = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiBatchDirectPrice = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiBatchBid = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmiBatchCondition = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiBatchDay = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiBatchDesc = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiBatchCategory = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiBatchGoodGroup = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiBatchState = new System.Windows.Forms.ToolStripMenuItem();
@@ -417,8 +417,8 @@ namespace Shopee.UI
             this.tsmiBatchTitle,
             this.tsmiBatchQuantity,
             this.tsmiBatchDirectPrice,
-            this.tsmiBatchBid,
-            this.tsmiBatchCondition,
+            this.tsmiBatchDay,
+            this.tsmiBatchDesc,
             this.tsmiBatchCategory,
             this.tsmiBatchGoodGroup,
             this.tsmiBatchState,
@@ -448,19 +448,19 @@ namespace Shopee.UI
             this.tsmiBatchDirectPrice.Text = "价格";
             this.tsmiBatchDirectPrice.Click += new System.EventHandler(this.tsmiBatchDirectPrice_Click);
             // 
-            // tsmiBatchBid
+            // tsmiBatchDay
             // 
-            this.tsmiBatchBid.Name = "tsmiBatchBid";
-            this.tsmiBatchBid.Size = new System.Drawing.Size(148, 22);
-            this.tsmiBatchBid.Text = "天数";
-            this.tsmiBatchBid.Click += new System.EventHandler(this.tsmiBatchBid_Click);
+            this.tsmiBatchDay.Name = "tsmiBatchDay";
+            this.tsmiBatchDay.Size = new System.Drawing.Size(148, 22);
+            this.tsmiBatchDay.Text = "天数";
+            this.tsmiBatchDay.Click += new System.EventHandler(this.tsmiBatchDay_Click);
             // 
-            // tsmiBatchCondition
+            // tsmiBatchDesc
             // 
-            this.tsmiBatchCondition.Name = "tsmiBatchCondition";
-            this.tsmiBatchCondition.Size = new System.Drawing.Size(148, 22);
-            this.tsmiBatchCondition.Text = "描述";
-            this.tsmiBatchCondition.Click += new System.EventHandler(this.tsmiBatchCondition_Click);
+            this.tsmiBatchDesc.Name = "tsmiBatchDesc";
+            this.tsmiBatchDesc.Size = new System.Drawing.Size(148, 22);
+            this.tsmiBatchDesc.Text = "描述";
+            this.tsmiBatchDesc.Click += new System.EventHandler(this.tsmiBatchDesc_Click);
             // 
             // tsmiBatchCategory
             // 
@@ -1096,8 +1096,8 @@ namespace Shopee.UI
         private System.Windows.Forms.ToolStripMenuItem tsmiBatchTitle;
         private System.Windows.Forms.ToolStripMenuItem tsmiBatchQuantity;
         private System.Windows.Forms.ToolStripMenuItem tsmiBatchDirectPrice;
-        private System.Windows.Forms.ToolStripMenuItem tsmiBatchBid;
-        private System.Windows.Forms.ToolStripMenuItem tsmiBatchCondition;
+        private System.Windows.Forms.ToolStripMenuItem tsmiBatchDay;
+        private System.Windows.Forms.ToolStripMenuItem tsmiBatchDesc;
         private System.Windows.Forms.ToolStripMenuItem tsmiBatchCategory;
         private System.Windows.Forms.ToolStripMenuItem tsmiBatchGoodGroup;
         private System.Windows.Forms.ToolStripMenuItem tsmiAddUploadList;

@@ -786,12 +786,12 @@ Insert Into MAIN.[Temp_561469464] ([Id],[Title],[Desc],[PcId],[CategoryId],[Pric
             ShowBatch(3);
         }
 
-        private void tsmiBatchBid_Click(object sender, EventArgs e)
+        private void tsmiBatchDay_Click(object sender, EventArgs e)
         {
             ShowBatch(4);
         }
 
-        private void tsmiBatchCondition_Click(object sender, EventArgs e)
+        private void tsmiBatchDesc_Click(object sender, EventArgs e)
         {
             ShowBatch(5);
         }
