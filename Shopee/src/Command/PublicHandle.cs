@@ -30,7 +30,7 @@ namespace Shopee.Command
         {
             // The list order is the display order, not Id order: Id 4 comes last. Ids are the
             // stored values, so callers must match on Id, never on list position.
-            var list = new List<KeyName>
+            return new List<KeyName>
             {
                 new KeyName {Id = 1, Name = "全新（未拆封/含吊牌）"},
                 new KeyName {Id = 2, Name = "全新（已拆封/已拆吊牌）"},
@@ -42,7 +42,6 @@ namespace Shopee.Command
                 new KeyName {Id = 9, Name = "二手（部分瑕疵）"},
                 new KeyName {Id = 4, Name = "二手其他（請看商品敘述）"}
             };
-            return list;
         }
 
         /// <summary>
@@ -68,8 +67,7 @@ namespace Shopee.Command
             // The whole category resource is deserialized on every call. An id with no children
             // gives an empty list.
             var list = JsonConvert.DeserializeObject<List<Category>>(Resources.category);
-            var ls = list.Where(a => a.parentid == id).ToList();
-            return ls;
+            return list.Where(a => a.parentid == id).ToList();
         }
 
         /// <summary>
@@ -82,8 +80,7 @@ namespace Shopee.Command
             // Single throws when no category has this id or when more than one does. The parent id
             // comes back as a string.
             var list = JsonConvert.DeserializeObject<List<Category>>(Resources.category);
-            var ls = list.Single(a => a.id == id);
-            return ls.parentid.ToString();
+            return list.Single(a => a.id == id).parentid.ToString();
         }
 
         /// <summary>
@@ -95,8 +92,8 @@ namespace Shopee.Command
         {
             // Convert.ToInt32 throws on a non-numeric id. An id that matches nothing gives "".
             var list = JsonConvert.DeserializeObject<List<Category>>(Resources.category);
-            var ls = list.SingleOrDefault(a => a.id == Convert.ToInt32(id));
-            return ls == null ? "" : ls.name;
+            var category = list.SingleOrDefault(a => a.id == Convert.ToInt32(id));
+            return category == null ? "" : category.name;
         }
 
         /// <summary>
@@ -109,14 +106,12 @@ namespace Shopee.Command
             // Only two levels are joined: parent name, a backslash, then this name, e.g. parent
             // "A" and child "B" give "A\B". A top-level category gives its own name, an unknown
             // id "".
-            var fullPath = string.Empty;
             var list = JsonConvert.DeserializeObject<List<Category>>(Resources.category);
             var entity = list.SingleOrDefault(a => a.id == Convert.ToInt32(id));
             if (entity != null)
             {
                 var fullEntity = list.SingleOrDefault(a => a.id == entity.parentid);
-                fullPath = (fullEntity == null ? "" : fullEntity.name + "\\") + entity.name;
-                return fullPath;
+                return (fullEntity == null ? "" : fullEntity.name + "\\") + entity.name;
             }
             return "";
         }

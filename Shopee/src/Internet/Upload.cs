@@ -18,7 +18,7 @@ namespace Shopee.Internet
         public GridView gridview;
 
         public int index = -1;
-        public Shopee.Data.Model.UGood ugood;
+        public UGood ugood;
         private void GridViewSetValue(string field, string msg)
         {
             gridview.SetRowCellValue(index, field, msg);
@@ -74,8 +74,7 @@ namespace Shopee.Internet
             }
             // A JSON array of the ids, e.g. ["a","b"], is put into the {images} placeholder as it
             // is.
-            var img = JsonConvert.SerializeObject(list);
-            return img;
+            return JsonConvert.SerializeObject(list);
         }
 
         string UploadPic(byte[] pic)
@@ -112,8 +111,7 @@ namespace Shopee.Internet
             Match m = Regex.Match(Result.Html, "id\": \"(.*?)\"");
             try
             {
-                string pid = m.Groups[1].Value;
-                return pid;
+                return m.Groups[1].Value;
             }
             catch
             {
@@ -162,8 +160,7 @@ namespace Shopee.Internet
             }
             m = Regex.Match(Result.Html, "shopid\": (.*?),");
             string shopid = m.Groups[1].Value;
-            string url = string.Format("https://mall.shopee.tw/item/?sid={0}&iid={1}", shopid, id);
-            return url;
+            return string.Format("https://mall.shopee.tw/item/?sid={0}&iid={1}", shopid, id);
 
         }
         /// <summary>

@@ -18,8 +18,7 @@ namespace Shopee.Data.BLL
         {
             // Counts groups with exactly this name, so 0 means the name is unused. Case handling
             // follows the database comparison.
-            var count = dbSet.Count(a => a.Name.Equals(name));
-            return count;
+            return dbSet.Count(a => a.Name.Equals(name));
         } 
     }
 }

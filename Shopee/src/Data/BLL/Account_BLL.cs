@@ -39,8 +39,7 @@ namespace Shopee.Data.BLL
         /// <returns></returns>
         public int GetByName(string name)
         {
-            var count = dbSet.Count(a => a.Username.Equals(name));
-            return count;
+            return dbSet.Count(a => a.Username.Equals(name));
         }
     }
 }

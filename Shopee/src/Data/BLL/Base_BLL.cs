@@ -66,8 +66,7 @@ namespace Shopee.Data.BLL
             temp = lift == 0 ? temp.OrderByDescending(order) : temp.OrderBy(order);
 
             // pageNo is 1-based: pageNo 3 with pageSize 20 skips 40 rows and takes rows 41 to 60.
-            var list = temp.Skip((pageNo - 1) * pageSize).Take(pageSize).ToList();
-            return list;
+            return temp.Skip((pageNo - 1) * pageSize).Take(pageSize).ToList();
         }
 
         /// <summary>
@@ -92,8 +91,7 @@ namespace Shopee.Data.BLL
 
             temp = lift == 0 ? temp.OrderByDescending(order) : temp.OrderBy(order);
 
-            var list = temp.Skip((pageNo - 1) * pageSize).Take(pageSize).ToList();
-            return list;
+            return temp.Skip((pageNo - 1) * pageSize).Take(pageSize).ToList();
         }
 
         /// <summary>

@@ -52,7 +52,7 @@ namespace Shopee.Data.BLL
             // Single throws if no good has this id. GoodGroup is included so GoodGroupName can be
             // read. Desc is returned in full here.
             var good = dbSet.Include(a=>a.GoodGroup).AsNoTracking().Single(a => a.Id == id);
-            var showGood = new ShowGood()
+            return new ShowGood()
             {
                 Id = good.Id,
                 Title = good.Title,
@@ -65,7 +65,6 @@ namespace Shopee.Data.BLL
                 State = good.State,
                 Price = good.Price
             };
-            return showGood;
         }
 
         public override Good GetById(object id)
@@ -74,9 +73,7 @@ namespace Shopee.Data.BLL
 
             // Returns null when the id is not found. The result is untracked, so it can later be
             // attached by one of the Update methods below.
-            var good = dbSet.AsNoTracking().FirstOrDefault(a => a.Id == intId);
-
-            return good;
+            return dbSet.AsNoTracking().FirstOrDefault(a => a.Id == intId);
         }
 
         /// <summary>

@@ -86,7 +86,7 @@ namespace Shopee.Data.BLL
         {
             // Throws when no product has this id, unlike GetById, which returns null.
             var item = dbSet.Include(a => a.Account).Single(a => a.Id == id);
-            var showItem = new ShowGood { 
+            return new ShowGood { 
                 Id=item.Id,
                 Title = item.Title,
                 Brand = item.Brand,
@@ -99,14 +99,12 @@ namespace Shopee.Data.BLL
                 Price = item.Price,
                 UploadStateString = item.UploadState == 0 ? "未上传" : "已上传"
             };
-            return showItem;
         }
 
         public override UGood GetById(object id)
         {
-            int id2 = Convert.ToInt32(id);
-            UGood m = dbSet.AsNoTracking().SingleOrDefault(b => b.Id == id2);
-            return m;
+            int intId = Convert.ToInt32(id);
+            return dbSet.AsNoTracking().SingleOrDefault(b => b.Id == intId);
         }
 
         public void UpdateUploadState(UGood uGood)
@@ -123,8 +121,7 @@ namespace Shopee.Data.BLL
 
         public List<UGood> GetAllByAccountId(int accountId)
         {
-            IQueryable<UGood> list = dbSet.Where(a => a.AccountId == accountId);
-            return list.ToList();
+            return dbSet.Where(a => a.AccountId == accountId).ToList();
         }
     }
 }
