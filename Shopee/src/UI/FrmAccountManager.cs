@@ -68,9 +68,9 @@ namespace Shopee.UI
             tvAccount.Nodes.Clear();
             List<AccountGroup> groupList = accountGroupBll.GetAll();
             TreeNode node;
-            foreach (var m in groupList)
+            foreach (var group in groupList)
             {
-                node = new TreeNode(m.Name) { Tag = m };
+                node = new TreeNode(group.Name) { Tag = group };
                 tvAccount.Nodes.Add(node);
             }
             if (tvAccount.Nodes.Count > 0)

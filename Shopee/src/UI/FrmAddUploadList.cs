@@ -199,7 +199,7 @@ namespace Shopee.UI
         /// <returns></returns>
         private static UGood CopyProperty(Account account, Good good)
         {
-            UGood uGood = new UGood
+            return new UGood
             {
                 AccountId = account.Id,
                 PcId = good.PcId,
@@ -221,7 +221,6 @@ namespace Shopee.UI
                 Pic8 = good.Pic8,
                 Pic9 = good.Pic9
             };
-            return uGood;
         }
 
         /// <summary>
@@ -230,7 +229,7 @@ namespace Shopee.UI
         /// <returns>選中子節點的集合</returns>
         private List<TreeNode> GetCheckNodes()
         {
-            List<TreeNode> tmp = new List<TreeNode>();
+            List<TreeNode> checkedNodes = new List<TreeNode>();
             foreach (TreeNode item in tvAccount.Nodes)
             {
                 // Only checked accounts are returned. A checked group with no accounts adds
@@ -240,11 +239,11 @@ namespace Shopee.UI
                     foreach (TreeNode childNode in item.Nodes)
                     {
                         if (childNode.Checked == true)
-                            tmp.Add(childNode);
+                            checkedNodes.Add(childNode);
                     }
                 }
             }
-            return tmp;
+            return checkedNodes;
         }
     }
 }

@@ -105,7 +105,6 @@ namespace Shopee.UI
             using StreamWriter srDes = new StreamWriter(
     txtFile.Text, false, System.Text.Encoding.Default, 1
     );
-            Guid guid2;
             //表头
             srDes.WriteLine("标题,价格,数量,天数,品牌,描述,保存状态,图片1,图片2,图片3,图片4,图片5,图片6,图片7,图片8,图片9,分类名称,分类代码,分类父代码");
             Good good = null;
@@ -113,137 +112,128 @@ namespace Shopee.UI
             {
                 this.Invoke(new ThreadStart(() => pb.Position += 1));
                 good = goodBll.GetById(showGoods[i].Id);
-                StringBuilder sb1 = new StringBuilder();
+                StringBuilder row = new StringBuilder();
                 // Commas are removed so the title stays in one column.
-                sb1.Append(good.Title.Replace(",", "") + ",");
-                sb1.Append(good.Price + ",");
-                sb1.Append(good.Quantity+",");
-                sb1.Append(good.Day+",");
+                row.Append(good.Title.Replace(",", "") + ",");
+                row.Append(good.Price + ",");
+                row.Append(good.Quantity+",");
+                row.Append(good.Day+",");
                 // Commas and line breaks are removed from the brand and the description too, so
                 // each stays in its column and the row on one line.
-                sb1.Append((good.Brand ?? "").Replace(",", "") + ",");
-                sb1.Append(good.Desc.Replace(",", "").Replace("\r", "").Replace("\n", " ") + ",");
+                row.Append((good.Brand ?? "").Replace(",", "") + ",");
+                row.Append(good.Desc.Replace(",", "").Replace("\r", "").Replace("\n", " ") + ",");
                 // A State that no status has as its Id gives an empty name.
-                sb1.Append(PublicHandle.GetStateName(good.State) + ",");
+                row.Append(PublicHandle.GetStateName(good.State) + ",");
 
                 // An empty or missing picture still writes its comma, so every row keeps nine
                 // picture columns in header order.
                 if (good.Pic1 != null && good.Pic1.Length > 0)
                 {
-                    guid2 = Guid.NewGuid();
                     // A new GUID per picture keeps file names unique across goods; the CSV stores
                     // the path relative to the CSV folder, e.g. \pic\<guid>.jpeg.
-                    var picname1 = string.Format("\\pic\\{0}.jpeg", guid2);
-                    FileHelper.WriteFile(good.Pic1, path + picname1, FileMode.OpenOrCreate);
-                    sb1.Append(picname1 + ",");
+                    var picName = string.Format("\\pic\\{0}.jpeg", Guid.NewGuid());
+                    FileHelper.WriteFile(good.Pic1, path + picName, FileMode.OpenOrCreate);
+                    row.Append(picName + ",");
                 }
                 else
                 {
-                    sb1.Append(",");
+                    row.Append(",");
                 }
 
                 if (good.Pic2 != null && good.Pic2.Length > 0)
                 {
-                    guid2 = Guid.NewGuid();
-                    var picname1 = string.Format("\\pic\\{0}.jpeg", guid2);
-                    FileHelper.WriteFile(good.Pic2, path + picname1, FileMode.OpenOrCreate);
-                    sb1.Append(picname1 + ",");
+                    var picName = string.Format("\\pic\\{0}.jpeg", Guid.NewGuid());
+                    FileHelper.WriteFile(good.Pic2, path + picName, FileMode.OpenOrCreate);
+                    row.Append(picName + ",");
                 }
                 else
                 {
-                    sb1.Append(",");
+                    row.Append(",");
                 }
 
                 if (good.Pic3 != null && good.Pic3.Length > 0)
                 {
-                    guid2 = Guid.NewGuid();
-                    var picname1 = string.Format("\\pic\\{0}.jpeg", guid2);
-                    FileHelper.WriteFile(good.Pic3, path + picname1, FileMode.OpenOrCreate);
-                    sb1.Append(picname1 + ",");
+                    var picName = string.Format("\\pic\\{0}.jpeg", Guid.NewGuid());
+                    FileHelper.WriteFile(good.Pic3, path + picName, FileMode.OpenOrCreate);
+                    row.Append(picName + ",");
                 }
                 else
                 {
-                    sb1.Append(",");
+                    row.Append(",");
                 }
 
                 if (good.Pic4 != null && good.Pic4.Length > 0)
                 {
-                    guid2 = Guid.NewGuid();
-                    var picname1 = string.Format("\\pic\\{0}.jpeg", guid2);
-                    FileHelper.WriteFile(good.Pic4, path + picname1, FileMode.OpenOrCreate);
-                    sb1.Append(picname1 + ",");
+                    var picName = string.Format("\\pic\\{0}.jpeg", Guid.NewGuid());
+                    FileHelper.WriteFile(good.Pic4, path + picName, FileMode.OpenOrCreate);
+                    row.Append(picName + ",");
                 }
                 else
                 {
-                    sb1.Append(",");
+                    row.Append(",");
                 }
 
                 if (good.Pic5 != null && good.Pic5.Length > 0)
                 {
-                    guid2 = Guid.NewGuid();
-                    var picname1 = string.Format("\\pic\\{0}.jpeg", guid2);
-                    FileHelper.WriteFile(good.Pic5, path + picname1, FileMode.OpenOrCreate);
-                    sb1.Append(picname1 + ",");
+                    var picName = string.Format("\\pic\\{0}.jpeg", Guid.NewGuid());
+                    FileHelper.WriteFile(good.Pic5, path + picName, FileMode.OpenOrCreate);
+                    row.Append(picName + ",");
                 }
                 else
                 {
-                    sb1.Append(",");
+                    row.Append(",");
                 }
 
                 if (good.Pic6 != null && good.Pic6.Length > 0)
                 {
-                    guid2 = Guid.NewGuid();
-                    var picname1 = string.Format("\\pic\\{0}.jpeg", guid2);
-                    FileHelper.WriteFile(good.Pic6, path + picname1, FileMode.OpenOrCreate);
-                    sb1.Append(picname1 + ",");
+                    var picName = string.Format("\\pic\\{0}.jpeg", Guid.NewGuid());
+                    FileHelper.WriteFile(good.Pic6, path + picName, FileMode.OpenOrCreate);
+                    row.Append(picName + ",");
                 }
                 else
                 {
-                    sb1.Append(",");
+                    row.Append(",");
                 }
 
                 if (good.Pic7 != null && good.Pic7.Length > 0)
                 {
-                    guid2 = Guid.NewGuid();
-                    var picname1 = string.Format("\\pic\\{0}.jpeg", guid2);
-                    FileHelper.WriteFile(good.Pic7, path + picname1, FileMode.OpenOrCreate);
-                    sb1.Append(picname1 + ",");
+                    var picName = string.Format("\\pic\\{0}.jpeg", Guid.NewGuid());
+                    FileHelper.WriteFile(good.Pic7, path + picName, FileMode.OpenOrCreate);
+                    row.Append(picName + ",");
                 }
                 else
                 {
-                    sb1.Append(",");
+                    row.Append(",");
                 }
 
                 if (good.Pic8 != null && good.Pic8.Length > 0)
                 {
-                    guid2 = Guid.NewGuid();
-                    var picname1 = string.Format("\\pic\\{0}.jpeg", guid2);
-                    FileHelper.WriteFile(good.Pic8, path + picname1, FileMode.OpenOrCreate);
-                    sb1.Append(picname1 + ",");
+                    var picName = string.Format("\\pic\\{0}.jpeg", Guid.NewGuid());
+                    FileHelper.WriteFile(good.Pic8, path + picName, FileMode.OpenOrCreate);
+                    row.Append(picName + ",");
                 }
                 else
                 {
-                    sb1.Append(",");
+                    row.Append(",");
                 }
 
                 if (good.Pic9 != null && good.Pic9.Length > 0)
                 {
-                    guid2 = Guid.NewGuid();
-                    var picname1 = string.Format("\\pic\\{0}.jpeg", guid2);
-                    FileHelper.WriteFile(good.Pic9, path + picname1, FileMode.OpenOrCreate);
-                    sb1.Append(picname1 + ",");
+                    var picName = string.Format("\\pic\\{0}.jpeg", Guid.NewGuid());
+                    FileHelper.WriteFile(good.Pic9, path + picName, FileMode.OpenOrCreate);
+                    row.Append(picName + ",");
                 }
                 else
                 {
-                    sb1.Append(",");
+                    row.Append(",");
                 }
 
                 // Each row ends with a trailing comma after the parent code.
-                sb1.Append(PublicHandle.GetFullPath(good.CategoryId) + ",");
-                sb1.Append(good.CategoryId + ",");
-                sb1.Append(good.PcId + ",");
+                row.Append(PublicHandle.GetFullPath(good.CategoryId) + ",");
+                row.Append(good.CategoryId + ",");
+                row.Append(good.PcId + ",");
 
-                srDes.WriteLine(sb1.ToString());
+                srDes.WriteLine(row.ToString());
             }
             srDes.Flush();
             srDes.Close();

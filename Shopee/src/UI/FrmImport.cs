@@ -156,7 +156,6 @@ namespace Shopee.UI
         private void BatchStart()
         {
             ListViewItem listItem = null;
-            StringBuilder importString = null;
             try
             {
                 for (int i = 0; i < this.lvFiles.Items.Count; i++)
@@ -171,10 +170,7 @@ namespace Shopee.UI
                     // to it directly. So image fields must start with a backslash: "C:\data\a.csv"
                     // gives "C:\data", and "\img\1.jpg" becomes "C:\data\img\1.jpg".
                     path = fileName.Substring(0, fileName.LastIndexOf(Path.DirectorySeparatorChar));
-                    importString = new StringBuilder();
-                    importString.Append(ReadImportFile(fileName));
-
-                    List<string> rows = importString.ToString().SplitString(Environment.NewLine);
+                    List<string> rows = ReadImportFile(fileName).SplitString(Environment.NewLine);
                     // Blank lines are dropped before indexing, so the row number shown in error
                     // messages counts non-blank rows, not file lines.
                     rows = rows.Where(a => !string.IsNullOrWhiteSpace(a)).ToList();

@@ -367,8 +367,7 @@ Insert Into MAIN.[Temp_561469464] ([Id],[Title],[Desc],[PcId],[CategoryId],[Pric
 
         private void tsmInsertGood_Click(object sender, EventArgs e)
         {
-            int count = goodGroupBll.Count();
-            if (count == 0)
+            if (goodGroupBll.Count() == 0)
             {
                 shensigzs.Utilities.FormHelper.GeneralMbox("请至少添加一个商品分组！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -767,11 +766,9 @@ Insert Into MAIN.[Temp_561469464] ([Id],[Title],[Desc],[PcId],[CategoryId],[Pric
         private List<ShowGood> GetShowGoods(DevExpress.XtraGrid.Views.Grid.GridView gridView, int[] rowIndexs)
         {
             List<ShowGood> showGoods = new List<ShowGood>();
-            ShowGood sg;
             foreach (int rowIndex in rowIndexs)
             {
-                sg = gridView.GetRow(rowIndex) as ShowGood;
-                showGoods.Add(sg);
+                showGoods.Add(gridView.GetRow(rowIndex) as ShowGood);
             }
             return showGoods;
         }
