@@ -815,13 +815,7 @@ Insert Into MAIN.[Temp_561469464] ([Id],[Title],[Desc],[PcId],[CategoryId],[Pric
 
         private void tsmiExportGood_Click(object sender, EventArgs e)
         {
-            List<ShowGood> goods = new List<ShowGood>();
-            int[] rowIndexs = this.gvLocation.GetSelectedRows();
-            foreach (int rowIndex in rowIndexs)
-            {
-                goods.Add(gvLocation.GetRow(rowIndex) as ShowGood);
-            }
-            FrmExport fe = new FrmExport(goods);
+            FrmExport fe = new FrmExport(GetShowGoods(gvLocation, gvLocation.GetSelectedRows()));
             fe.ShowDialog();
         }
 
